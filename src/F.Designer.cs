@@ -1,0 +1,37 @@
+namespace ecraninternet {
+    partial class F {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            this.l = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // l
+            // 
+            this.l.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.l.Font = new System.Drawing.Font("Calibri", 12F);
+            this.l.Name = "l";
+            this.l.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // F
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(300, 100);
+            this.Controls.Add(this.l);
+            this.Name = "F";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Info";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label l;
+    }
+}
