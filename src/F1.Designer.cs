@@ -315,7 +315,12 @@ namespace ecraninternet {
             // 
             // r1
             // 
+            this.r1.Document = this.d1;
             this.r1.UseEXDialog = true;
+            // 
+            // d1
+            // 
+            this.d1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.d1_);
             // 
             // F1
             // 

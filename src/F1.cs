@@ -447,6 +447,21 @@ namespace ecraninternet
             if (r1.ShowDialog() == DialogResult.OK) { d1.Print(); }
         }
 
+        int P;
+
+        private void d1_(object s, PrintPageEventArgs e)
+        {
+            // Draws the selected tab's text from P on, as much as fits in the margins, and goes on
+            // to another page while text remains. P starts from the top again at the next print.
+            string x = W.Text.Substring(P);
+            int c, l;
+            e.Graphics.MeasureString(x, W.Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out c, out l);
+            e.Graphics.DrawString(x.Substring(0, c), W.Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
+            P += c;
+            e.HasMorePages = P < W.Text.Length;
+            if (!e.HasMorePages) { P = 0; }
+        }
+
         private void t_Move(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left)
@@ -514,10 +529,12 @@ namespace ecraninternet
         {
             int i1 = t.TabPages.IndexOf(tp1);
             int i2 = t.TabPages.IndexOf(tp2);
-            // Assigning through the indexer reorders the pages. Both indices are read before
-            // either assignment, so the swap doesn't depend on the order of writes.
-            t.TabPages[i1] = tp2;
-            t.TabPages[i2] = tp1;
+            // Both indices are read before the pages move. Each page is taken out and put back at
+            // the other's index, which swaps them wherever they stand.
+            t.TabPages.Remove(tp1);
+            t.TabPages.Insert(i2, tp1);
+            t.TabPages.Remove(tp2);
+            t.TabPages.Insert(i1, tp2);
         }
     }
 }
