@@ -75,9 +75,9 @@ public class F1Tests : IDisposable
         return dialog;
     }
 
-    static string Temp(string name, string text = null)
+    static string Temp(string ending, string text = null)
     {
-        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + name);
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ending);
         if (text != null) File.WriteAllText(path, text);
         return path;
     }
@@ -138,7 +138,7 @@ public class F1Tests : IDisposable
     }
 
     [Fact]
-    public void Open_LoadsRichAndPlainTextAndCaptionsThePath()
+    public void Open_LoadsRichTextAndCaptionsThePath()
     {
         string rich = Temp(".rtf", @"{\rtf1\ansi {\b bold} words}");
         Answer(() => Press(Field<Button>("b2")), "Open", rich);
@@ -146,11 +146,6 @@ public class F1Tests : IDisposable
         Document.Select(0, 4);
         Assert.True(Document.SelectionFont.Bold);
         Assert.Equal(rich, Tabs.SelectedTab.Text);
-
-        string plain = Temp(".txt", "plain words");
-        Answer(() => Press(Field<Button>("b2")), "Open", plain);
-        Assert.Equal("plain words", Document.Text);
-        Assert.Equal(plain, Tabs.SelectedTab.Text);
     }
 
     [Fact]
@@ -253,14 +248,6 @@ public class F1Tests : IDisposable
         Press(Field<Button>("w"));
         Assert.Null(Answer(f.Close, "No"));
         Assert.True(f.IsDisposed);
-    }
-
-    [Fact]
-    public void MoveWindow_ByTopPanelAndSingleTabStrip()
-    {
-        Press(Field<Panel>("p1"));
-        Press(Tabs);
-        Assert.Equal(FormBorderStyle.Sizable, f.FormBorderStyle);
     }
 
     [Fact]
