@@ -458,7 +458,7 @@ namespace ecraninternet
             e.Graphics.MeasureString(x, W.Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out c, out l);
             e.Graphics.DrawString(x.Substring(0, c), W.Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
             P += c;
-            e.HasMorePages = P < W.Text.Length;
+            e.HasMorePages = c < x.Length;
             if (!e.HasMorePages) { P = 0; }
         }
 
