@@ -26,7 +26,7 @@ namespace ecraninternet
 
         public struct MARGINS
         {
-            public int T;
+            public int L, R, T, B;
         }
 
         public F1.DWM.MARGINS M;
@@ -51,7 +51,7 @@ namespace ecraninternet
             public static uint WTNCA_NOSYSMENU = 0x00000004;
             public static uint WTNCA_NOMIRRORHELP = 0x00000008;
 
-            public struct MARGINS { public int L, T, B; }
+            public struct MARGINS { public int L, R, T, B; }
 
             public struct WTA_OPTIONS { public uint F, M; }
 
@@ -131,6 +131,7 @@ namespace ecraninternet
                 Size = new System.Drawing.Size(1954, 1251);
                 MinimumSize = new System.Drawing.Size(1314, 891);
             }
+            M.Dispose();
 
             RichTextBox r = new RichTextBox();
 
@@ -249,6 +250,7 @@ namespace ecraninternet
 
             else
                 t.ItemSize = new System.Drawing.Size(494, 44);
+            M.Dispose();
         }
 
         private void Aero_(object s, EventArgs e)
@@ -474,10 +476,9 @@ namespace ecraninternet
             if (tp != null && !r.Contains(e.X, e.Y))
             {
                 t.DoDragDrop(tp, DragDropEffects.All);
+                // Reset once the drag is over; a new press records a fresh point.
+                DragStartPosition = Point.Empty;
             }
-            // Reset after every left-button move, so a later move is measured from the top-left
-            // corner unless a new press records a fresh point.
-            DragStartPosition = Point.Empty;
         }
 
         private void t_Drag(object sender, DragEventArgs e)

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using ecraninternet;
@@ -90,6 +91,8 @@ public class F1Tests : IDisposable
         Assert.Equal(new Size(984, 634), f.Size);
         Assert.Equal(f.TransparencyKey, Field<Panel>("p1").BackColor);
         Assert.Equal(f.TransparencyKey, Field<Panel>("p2").BackColor);
+        // The glass frame's margins reach DwmExtendFrameIntoClientArea as its four ints.
+        Assert.Equal(16, Marshal.SizeOf(typeof(F1.MARGINS)));
     }
 
     [Fact]
