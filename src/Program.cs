@@ -13,7 +13,7 @@ namespace ecraninternet
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new F1());
+            Application.Run(new EditorForm());
         }
     }
 }

@@ -14,11 +14,11 @@ using Timer = System.Windows.Forms.Timer;
 
 // Drives the editor as a person does: its buttons' MouseDown handlers, menu items and keys, with the
 // modal dialogs answered from a timer.
-public class F1Tests : IDisposable
+public class EditorFormTests : IDisposable
 {
-    readonly F1 f = new F1();
+    readonly EditorForm f = new EditorForm();
 
-    public F1Tests()
+    public EditorFormTests()
     {
         f.Show();
         Application.DoEvents();
@@ -28,7 +28,7 @@ public class F1Tests : IDisposable
 
     T Field<T>(string name)
     {
-        return (T)typeof(F1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        return (T)typeof(EditorForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
     }
 
     TabControl Tabs { get { return Field<TabControl>("t"); } }
@@ -45,7 +45,7 @@ public class F1Tests : IDisposable
 
     void Key(Keys keys)
     {
-        typeof(F1).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+        typeof(EditorForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(f, new object[] { new Message(), keys });
     }
 
@@ -62,7 +62,7 @@ public class F1Tests : IDisposable
         var timer = new Timer { Interval = 200 };
         timer.Tick += (s, e) =>
         {
-            dialog = Application.OpenForms.Cast<Form>().LastOrDefault(x => !(x is F1));
+            dialog = Application.OpenForms.Cast<Form>().LastOrDefault(x => !(x is EditorForm));
             if (dialog == null) return;
             timer.Stop();
             var controls = All(dialog).ToList();
@@ -92,7 +92,7 @@ public class F1Tests : IDisposable
         Assert.Equal(f.TransparencyKey, Field<Panel>("p1").BackColor);
         Assert.Equal(f.TransparencyKey, Field<Panel>("p2").BackColor);
         // The glass frame's margins reach DwmExtendFrameIntoClientArea as its four ints.
-        Assert.Equal(16, Marshal.SizeOf(typeof(F1.MARGINS)));
+        Assert.Equal(16, Marshal.SizeOf(typeof(EditorForm.MARGINS)));
     }
 
     [Fact]
@@ -257,8 +257,8 @@ public class F1Tests : IDisposable
     public void Info_OpensWindowWithVersion()
     {
         Field<ToolStripMenuItem>("N").PerformClick();
-        F info = Application.OpenForms.OfType<F>().Single();
-        string version = typeof(F1).Assembly.GetName().Version.ToString();
+        InfoForm info = Application.OpenForms.OfType<InfoForm>().Single();
+        string version = typeof(EditorForm).Assembly.GetName().Version.ToString();
         Assert.Contains(All(info), c => c.Text.Contains(version));
         info.Close();
     }
@@ -266,7 +266,7 @@ public class F1Tests : IDisposable
     [Fact]
     public void NewWindow_LauncherOpensSecondEditor()
     {
-        Environment.CurrentDirectory = Path.GetDirectoryName(typeof(F1).Assembly.Location);
+        Environment.CurrentDirectory = Path.GetDirectoryName(typeof(EditorForm).Assembly.Location);
         var before = Editors();
         Assert.Null(Answer(() => Key(Keys.Control | Keys.N), "OK"));
 

@@ -11,7 +11,7 @@ using System.Xml.XPath;
 
 namespace ecraninternet
 {
-    public partial class F1 : Form
+    public partial class EditorForm : Form
     {
         [DllImport("user32.dll")]
         public static extern int SendMessage(IntPtr h, int M, int w, int l);
@@ -29,7 +29,7 @@ namespace ecraninternet
             public int L, R, T, B;
         }
 
-        public F1.DWM.MARGINS M;
+        public EditorForm.DWM.MARGINS M;
         /// <summary>
         /// Always one more than the number of tabs. New tabs are added at the end and selected by
         /// index i-1, so every add and close must keep this count in step.
@@ -63,13 +63,13 @@ namespace ecraninternet
 
         protected override void OnLoad(EventArgs e)
         {
-            M = new F1.DWM.MARGINS();
-            F1.DWM.DwmExtendFrameIntoClientArea(Handle, ref M);
+            M = new EditorForm.DWM.MARGINS();
+            EditorForm.DWM.DwmExtendFrameIntoClientArea(Handle, ref M);
 
-            var o = new F1.DWM.WTA_OPTIONS();
-            o.M = F1.DWM.WTNCA_NODRAWCAPTION | F1.DWM.WTNCA_NODRAWICON;
-            o.F = F1.DWM.WTNCA_NODRAWCAPTION | F1.DWM.WTNCA_NODRAWICON;
-            F1.DWM.SetWindowThemeAttribute(Handle, F1.DWM.WindowThemeAttributeType.WTA_NONCLIENT, ref o, (uint)Marshal.SizeOf(typeof(F1.DWM.WTA_OPTIONS)));
+            var o = new EditorForm.DWM.WTA_OPTIONS();
+            o.M = EditorForm.DWM.WTNCA_NODRAWCAPTION | EditorForm.DWM.WTNCA_NODRAWICON;
+            o.F = EditorForm.DWM.WTNCA_NODRAWCAPTION | EditorForm.DWM.WTNCA_NODRAWICON;
+            EditorForm.DWM.SetWindowThemeAttribute(Handle, EditorForm.DWM.WindowThemeAttributeType.WTA_NONCLIENT, ref o, (uint)Marshal.SizeOf(typeof(EditorForm.DWM.WTA_OPTIONS)));
             base.OnLoad(e);
         }
 
@@ -87,7 +87,7 @@ namespace ecraninternet
   
         Point DragStartPosition = Point.Empty;
 
-        public F1()
+        public EditorForm()
         {
             InitializeComponent();
         }
@@ -262,7 +262,7 @@ namespace ecraninternet
             this.TransparencyKey = k;
             p1.BackColor = k;
             p2.BackColor = k;
-            var M = new F1.MARGINS();
+            var M = new EditorForm.MARGINS();
             // A large top margin so the glass frame reaches over the whole client area.
             M.T = 0x1680;
             System.IntPtr h = this.Handle;
@@ -288,7 +288,7 @@ namespace ecraninternet
                 ReleaseCapture();
                 // Releasing the mouse capture and posting a caption hit lets Windows drag the
                 // borderless glass window as if its title bar were grabbed.
-                F1.SendMessage(Handle, WM_NCLBUTTONDOWN, F1.HT_CAPTION, 0);
+                EditorForm.SendMessage(Handle, WM_NCLBUTTONDOWN, EditorForm.HT_CAPTION, 0);
             }
         }
 
@@ -297,7 +297,7 @@ namespace ecraninternet
             if (FormBorderStyle == FormBorderStyle.Sizable)
             {
                 ReleaseCapture();
-                F1.SendMessage(Handle, WM_NCLBUTTONDOWN, F1.HT_CAPTION, 0);
+                EditorForm.SendMessage(Handle, WM_NCLBUTTONDOWN, EditorForm.HT_CAPTION, 0);
             }
         }
 
@@ -315,14 +315,14 @@ namespace ecraninternet
                 if (FormBorderStyle == FormBorderStyle.Sizable)
                 {
                     ReleaseCapture();
-                    F1.SendMessage(Handle, WM_NCLBUTTONDOWN, F1.HT_CAPTION, 0);
+                    EditorForm.SendMessage(Handle, WM_NCLBUTTONDOWN, EditorForm.HT_CAPTION, 0);
                 }
             }
         }
 
         private void Z(object s, EventArgs e)
         {
-            F Info = new F();
+            InfoForm Info = new InfoForm();
             Info.Show();
         }
 

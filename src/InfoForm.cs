@@ -3,14 +3,14 @@ using System.Windows.Forms;
 
 namespace ecraninternet
 {
-    public partial class F : Form
+    public partial class InfoForm : Form
     {
-        public F()
+        public InfoForm()
         {
             InitializeComponent();
 
             // The program's name and version, as the assembly states them.
-            AssemblyName a = typeof(F).Assembly.GetName();
+            AssemblyName a = typeof(InfoForm).Assembly.GetName();
             l.Text = a.Name + " " + a.Version;
         }
     }

@@ -1,5 +1,5 @@
 namespace ecraninternet {
-    partial class F {
+    partial class InfoForm {
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -17,12 +17,12 @@ namespace ecraninternet {
             this.l.Name = "l";
             this.l.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // F
+            // InfoForm
             // 
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(300, 100);
             this.Controls.Add(this.l);
-            this.Name = "F";
+            this.Name = "InfoForm";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Info";

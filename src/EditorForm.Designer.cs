@@ -1,5 +1,5 @@
 namespace ecraninternet {
-    partial class F1 {
+    partial class EditorForm {
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -322,7 +322,7 @@ namespace ecraninternet {
             // 
             this.d1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.d1_);
             // 
-            // F1
+            // EditorForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -333,7 +333,7 @@ namespace ecraninternet {
             this.Controls.Add(this.p2);
             this.DoubleBuffered = true;
             this.MinimumSize = new System.Drawing.Size(664, 454);
-            this.Name = "F1";
+            this.Name = "EditorForm";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ecran text";
