@@ -13,314 +13,314 @@ namespace ecraninternet {
         /// </summary>
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            this.t = new System.Windows.Forms.TabControl();
-            this.c1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.Wi = new System.Windows.Forms.ToolStripMenuItem();
-            this.F = new System.Windows.Forms.ToolStripMenuItem();
-            this.N = new System.Windows.Forms.ToolStripMenuItem();
-            this.p1 = new System.Windows.Forms.Panel();
-            this.b11 = new System.Windows.Forms.Button();
-            this.b1 = new System.Windows.Forms.Button();
-            this.b2 = new System.Windows.Forms.Button();
-            this.b9 = new System.Windows.Forms.Button();
-            this.U = new System.Windows.Forms.Button();
-            this.w = new System.Windows.Forms.Button();
-            this.b12 = new System.Windows.Forms.Button();
-            this.L = new System.Windows.Forms.Button();
-            this.b10 = new System.Windows.Forms.Button();
-            this.V = new System.Windows.Forms.Button();
-            this.p2 = new System.Windows.Forms.Panel();
-            this.c0 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.Aero = new System.Windows.Forms.ToolStripMenuItem();
-            this.tab = new System.Windows.Forms.ToolStripMenuItem();
-            this.ta = new System.Windows.Forms.ToolStripMenuItem();
-            this.o1 = new System.Windows.Forms.OpenFileDialog();
-            this.s1 = new System.Windows.Forms.SaveFileDialog();
-            this.n1 = new System.Windows.Forms.FontDialog();
-            this.l1 = new System.Windows.Forms.ColorDialog();
-            this.r1 = new System.Windows.Forms.PrintDialog();
-            this.d1 = new System.Drawing.Printing.PrintDocument();
-            this.c1.SuspendLayout();
-            this.p1.SuspendLayout();
-            this.p2.SuspendLayout();
-            this.c0.SuspendLayout();
+            this.tabs = new System.Windows.Forms.TabControl();
+            this.menu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.newWindowItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fullScreenItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.infoItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.buttonPanel = new System.Windows.Forms.Panel();
+            this.saveButton = new System.Windows.Forms.Button();
+            this.fontButton = new System.Windows.Forms.Button();
+            this.openButton = new System.Windows.Forms.Button();
+            this.colorButton = new System.Windows.Forms.Button();
+            this.newTabButton = new System.Windows.Forms.Button();
+            this.closeTabButton = new System.Windows.Forms.Button();
+            this.printButton = new System.Windows.Forms.Button();
+            this.redoButton = new System.Windows.Forms.Button();
+            this.menuButton = new System.Windows.Forms.Button();
+            this.undoButton = new System.Windows.Forms.Button();
+            this.mainPanel = new System.Windows.Forms.Panel();
+            this.commandMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.aeroItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addTabItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshTabsItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openDialog = new System.Windows.Forms.OpenFileDialog();
+            this.saveDialog = new System.Windows.Forms.SaveFileDialog();
+            this.fontDialog = new System.Windows.Forms.FontDialog();
+            this.colorDialog = new System.Windows.Forms.ColorDialog();
+            this.printDialog = new System.Windows.Forms.PrintDialog();
+            this.printDocument = new System.Drawing.Printing.PrintDocument();
+            this.menu.SuspendLayout();
+            this.buttonPanel.SuspendLayout();
+            this.mainPanel.SuspendLayout();
+            this.commandMenu.SuspendLayout();
             this.SuspendLayout();
             // 
-            // t
+            // tabs
             // 
-            this.t.AllowDrop = true;
-            this.t.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.t.Font = new System.Drawing.Font("Calibri", 12F);
-            this.t.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.t.ItemSize = new System.Drawing.Size(245, 22);
-            this.t.Location = new System.Drawing.Point(0, 25);
-            this.t.Name = "t";
-            this.t.SelectedIndex = 0;
-            this.t.Size = new System.Drawing.Size(968, 570);
-            this.t.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
-            this.t.TabIndex = 0;
-            this.t.SelectedIndexChanged += new System.EventHandler(this.t_);
-            this.t.DragOver += new System.Windows.Forms.DragEventHandler(this.t_Drag);
-            this.t.MouseDown += new System.Windows.Forms.MouseEventHandler(this.t_);
-            this.t.MouseMove += new System.Windows.Forms.MouseEventHandler(this.t_Move);
+            this.tabs.AllowDrop = true;
+            this.tabs.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabs.Font = new System.Drawing.Font("Calibri", 12F);
+            this.tabs.ImeMode = System.Windows.Forms.ImeMode.On;
+            this.tabs.ItemSize = new System.Drawing.Size(245, 22);
+            this.tabs.Location = new System.Drawing.Point(0, 25);
+            this.tabs.Name = "tabs";
+            this.tabs.SelectedIndex = 0;
+            this.tabs.Size = new System.Drawing.Size(968, 570);
+            this.tabs.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+            this.tabs.TabIndex = 0;
+            this.tabs.SelectedIndexChanged += new System.EventHandler(this.tabs_SelectedIndexChanged);
+            this.tabs.DragOver += new System.Windows.Forms.DragEventHandler(this.tabs_DragOver);
+            this.tabs.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabs_MouseDown);
+            this.tabs.MouseMove += new System.Windows.Forms.MouseEventHandler(this.tabs_MouseMove);
             // 
-            // c1
+            // menu
             // 
-            this.c1.BackColor = System.Drawing.Color.White;
-            this.c1.DropShadowEnabled = false;
-            this.c1.Font = new System.Drawing.Font("Calibri", 12F);
-            this.c1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.Wi,
-            this.F,
-            this.N});
-            this.c1.Name = "c1";
-            this.c1.ShowImageMargin = false;
-            this.c1.Size = new System.Drawing.Size(140, 76);
+            this.menu.BackColor = System.Drawing.Color.White;
+            this.menu.DropShadowEnabled = false;
+            this.menu.Font = new System.Drawing.Font("Calibri", 12F);
+            this.menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.newWindowItem,
+            this.fullScreenItem,
+            this.infoItem});
+            this.menu.Name = "menu";
+            this.menu.ShowImageMargin = false;
+            this.menu.Size = new System.Drawing.Size(140, 76);
             // 
-            // Wi
+            // newWindowItem
             // 
-            this.Wi.Name = "Wi";
-            this.Wi.Size = new System.Drawing.Size(139, 24);
-            this.Wi.Text = "New Window";
-            this.Wi.Click += new System.EventHandler(this.Wi_);
+            this.newWindowItem.Name = "newWindowItem";
+            this.newWindowItem.Size = new System.Drawing.Size(139, 24);
+            this.newWindowItem.Text = "New Window";
+            this.newWindowItem.Click += new System.EventHandler(this.newWindowItem_Click);
             // 
-            // F
+            // fullScreenItem
             // 
-            this.F.Name = "F";
-            this.F.Size = new System.Drawing.Size(139, 24);
-            this.F.Text = "Full Screen";
-            this.F.Click += new System.EventHandler(this.f);
+            this.fullScreenItem.Name = "fullScreenItem";
+            this.fullScreenItem.Size = new System.Drawing.Size(139, 24);
+            this.fullScreenItem.Text = "Full Screen";
+            this.fullScreenItem.Click += new System.EventHandler(this.fullScreenItem_Click);
             // 
-            // N
+            // infoItem
             // 
-            this.N.Name = "N";
-            this.N.Size = new System.Drawing.Size(139, 24);
-            this.N.Text = "Info";
-            this.N.Click += new System.EventHandler(this.Z);
+            this.infoItem.Name = "infoItem";
+            this.infoItem.Size = new System.Drawing.Size(139, 24);
+            this.infoItem.Text = "Info";
+            this.infoItem.Click += new System.EventHandler(this.infoItem_Click);
             // 
-            // p1
+            // buttonPanel
             // 
-            this.p1.BackColor = System.Drawing.Color.White;
-            this.p1.Controls.Add(this.b12);
-            this.p1.Controls.Add(this.b1);
-            this.p1.Controls.Add(this.b11);
-            this.p1.Controls.Add(this.b2);
-            this.p1.Controls.Add(this.b9);
-            this.p1.Controls.Add(this.U);
-            this.p1.Controls.Add(this.w);
-            this.p1.Controls.Add(this.L);
-            this.p1.Controls.Add(this.b10);
-            this.p1.Controls.Add(this.V);
-            this.p1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.p1.Location = new System.Drawing.Point(0, 0);
-            this.p1.Name = "p1";
-            this.p1.Size = new System.Drawing.Size(968, 25);
-            this.p1.TabIndex = 1;
-            this.p1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.p1_);
+            this.buttonPanel.BackColor = System.Drawing.Color.White;
+            this.buttonPanel.Controls.Add(this.printButton);
+            this.buttonPanel.Controls.Add(this.fontButton);
+            this.buttonPanel.Controls.Add(this.saveButton);
+            this.buttonPanel.Controls.Add(this.openButton);
+            this.buttonPanel.Controls.Add(this.colorButton);
+            this.buttonPanel.Controls.Add(this.newTabButton);
+            this.buttonPanel.Controls.Add(this.closeTabButton);
+            this.buttonPanel.Controls.Add(this.redoButton);
+            this.buttonPanel.Controls.Add(this.menuButton);
+            this.buttonPanel.Controls.Add(this.undoButton);
+            this.buttonPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.buttonPanel.Location = new System.Drawing.Point(0, 0);
+            this.buttonPanel.Name = "buttonPanel";
+            this.buttonPanel.Size = new System.Drawing.Size(968, 25);
+            this.buttonPanel.TabIndex = 1;
+            this.buttonPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonPanel_MouseDown);
             // 
-            // b11
+            // saveButton
             // 
-            this.b11.BackColor = System.Drawing.Color.White;
-            this.b11.Dock = System.Windows.Forms.DockStyle.Left;
-            this.b11.FlatAppearance.BorderSize = 0;
-            this.b11.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.b11.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
-            this.b11.Location = new System.Drawing.Point(212, 0);
-            this.b11.Name = "b11";
-            this.b11.Size = new System.Drawing.Size(72, 25);
-            this.b11.TabIndex = 25;
-            this.b11.Text = "SAVE";
-            this.b11.UseVisualStyleBackColor = false;
-            this.b11.MouseDown += new System.Windows.Forms.MouseEventHandler(this.b11_);
+            this.saveButton.BackColor = System.Drawing.Color.White;
+            this.saveButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.saveButton.FlatAppearance.BorderSize = 0;
+            this.saveButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.saveButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
+            this.saveButton.Location = new System.Drawing.Point(212, 0);
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Size = new System.Drawing.Size(72, 25);
+            this.saveButton.TabIndex = 25;
+            this.saveButton.Text = "SAVE";
+            this.saveButton.UseVisualStyleBackColor = false;
+            this.saveButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.saveButton_MouseDown);
             // 
-            // b1
+            // fontButton
             // 
-            this.b1.BackColor = System.Drawing.Color.White;
-            this.b1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.b1.FlatAppearance.BorderSize = 0;
-            this.b1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.b1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
-            this.b1.Location = new System.Drawing.Point(826, 0);
-            this.b1.Name = "b1";
-            this.b1.Size = new System.Drawing.Size(72, 25);
-            this.b1.TabIndex = 28;
-            this.b1.Text = "FONT";
-            this.b1.UseVisualStyleBackColor = false;
-            this.b1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.b1_);
+            this.fontButton.BackColor = System.Drawing.Color.White;
+            this.fontButton.Dock = System.Windows.Forms.DockStyle.Right;
+            this.fontButton.FlatAppearance.BorderSize = 0;
+            this.fontButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.fontButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
+            this.fontButton.Location = new System.Drawing.Point(826, 0);
+            this.fontButton.Name = "fontButton";
+            this.fontButton.Size = new System.Drawing.Size(72, 25);
+            this.fontButton.TabIndex = 28;
+            this.fontButton.Text = "FONT";
+            this.fontButton.UseVisualStyleBackColor = false;
+            this.fontButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.fontButton_MouseDown);
             // 
-            // b2
+            // openButton
             // 
-            this.b2.BackColor = System.Drawing.Color.White;
-            this.b2.Dock = System.Windows.Forms.DockStyle.Left;
-            this.b2.FlatAppearance.BorderSize = 0;
-            this.b2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.b2.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
-            this.b2.Location = new System.Drawing.Point(140, 0);
-            this.b2.Name = "b2";
-            this.b2.Size = new System.Drawing.Size(72, 25);
-            this.b2.TabIndex = 26;
-            this.b2.Text = "OPEN";
-            this.b2.UseVisualStyleBackColor = false;
-            this.b2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.b2_);
+            this.openButton.BackColor = System.Drawing.Color.White;
+            this.openButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.openButton.FlatAppearance.BorderSize = 0;
+            this.openButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.openButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
+            this.openButton.Location = new System.Drawing.Point(140, 0);
+            this.openButton.Name = "openButton";
+            this.openButton.Size = new System.Drawing.Size(72, 25);
+            this.openButton.TabIndex = 26;
+            this.openButton.Text = "OPEN";
+            this.openButton.UseVisualStyleBackColor = false;
+            this.openButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.openButton_MouseDown);
             // 
-            // b9
+            // colorButton
             // 
-            this.b9.BackColor = System.Drawing.Color.Black;
-            this.b9.Dock = System.Windows.Forms.DockStyle.Right;
-            this.b9.FlatAppearance.BorderSize = 0;
-            this.b9.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.b9.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.b9.Location = new System.Drawing.Point(898, 0);
-            this.b9.Name = "b9";
-            this.b9.Size = new System.Drawing.Size(35, 25);
-            this.b9.TabIndex = 27;
-            this.b9.UseVisualStyleBackColor = false;
-            this.b9.MouseDown += new System.Windows.Forms.MouseEventHandler(this.b9_);
+            this.colorButton.BackColor = System.Drawing.Color.Black;
+            this.colorButton.Dock = System.Windows.Forms.DockStyle.Right;
+            this.colorButton.FlatAppearance.BorderSize = 0;
+            this.colorButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.colorButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.colorButton.Location = new System.Drawing.Point(898, 0);
+            this.colorButton.Name = "colorButton";
+            this.colorButton.Size = new System.Drawing.Size(35, 25);
+            this.colorButton.TabIndex = 27;
+            this.colorButton.UseVisualStyleBackColor = false;
+            this.colorButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.colorButton_MouseDown);
             // 
-            // U
+            // newTabButton
             // 
-            this.U.BackColor = System.Drawing.Color.White;
-            this.U.BackgroundImage = global::ecraninternet.Properties.Resources.p;
-            this.U.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.U.Dock = System.Windows.Forms.DockStyle.Left;
-            this.U.FlatAppearance.BorderSize = 0;
-            this.U.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.U.Location = new System.Drawing.Point(105, 0);
-            this.U.Name = "U";
-            this.U.Size = new System.Drawing.Size(35, 25);
-            this.U.TabIndex = 5;
-            this.U.UseVisualStyleBackColor = false;
-            this.U.MouseDown += new System.Windows.Forms.MouseEventHandler(this.H);
+            this.newTabButton.BackColor = System.Drawing.Color.White;
+            this.newTabButton.BackgroundImage = global::ecraninternet.Properties.Resources.p;
+            this.newTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.newTabButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.newTabButton.FlatAppearance.BorderSize = 0;
+            this.newTabButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.newTabButton.Location = new System.Drawing.Point(105, 0);
+            this.newTabButton.Name = "newTabButton";
+            this.newTabButton.Size = new System.Drawing.Size(35, 25);
+            this.newTabButton.TabIndex = 5;
+            this.newTabButton.UseVisualStyleBackColor = false;
+            this.newTabButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.newTabButton_MouseDown);
             // 
-            // w
+            // closeTabButton
             // 
-            this.w.BackColor = System.Drawing.Color.White;
-            this.w.BackgroundImage = global::ecraninternet.Properties.Resources.m;
-            this.w.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.w.Dock = System.Windows.Forms.DockStyle.Left;
-            this.w.FlatAppearance.BorderSize = 0;
-            this.w.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.w.Location = new System.Drawing.Point(70, 0);
-            this.w.Name = "w";
-            this.w.Size = new System.Drawing.Size(35, 25);
-            this.w.TabIndex = 6;
-            this.w.UseVisualStyleBackColor = false;
-            this.w.Visible = false;
-            this.w.MouseDown += new System.Windows.Forms.MouseEventHandler(this.E);
+            this.closeTabButton.BackColor = System.Drawing.Color.White;
+            this.closeTabButton.BackgroundImage = global::ecraninternet.Properties.Resources.m;
+            this.closeTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.closeTabButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.closeTabButton.FlatAppearance.BorderSize = 0;
+            this.closeTabButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.closeTabButton.Location = new System.Drawing.Point(70, 0);
+            this.closeTabButton.Name = "closeTabButton";
+            this.closeTabButton.Size = new System.Drawing.Size(35, 25);
+            this.closeTabButton.TabIndex = 6;
+            this.closeTabButton.UseVisualStyleBackColor = false;
+            this.closeTabButton.Visible = false;
+            this.closeTabButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.closeTabButton_MouseDown);
             // 
-            // b12
+            // printButton
             // 
-            this.b12.BackColor = System.Drawing.Color.White;
-            this.b12.Dock = System.Windows.Forms.DockStyle.Right;
-            this.b12.FlatAppearance.BorderSize = 0;
-            this.b12.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.b12.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
-            this.b12.Location = new System.Drawing.Point(754, 0);
-            this.b12.Name = "b12";
-            this.b12.Size = new System.Drawing.Size(72, 25);
-            this.b12.TabIndex = 24;
-            this.b12.Text = "PRINT";
-            this.b12.UseVisualStyleBackColor = false;
-            this.b12.MouseDown += new System.Windows.Forms.MouseEventHandler(this.b12_);
+            this.printButton.BackColor = System.Drawing.Color.White;
+            this.printButton.Dock = System.Windows.Forms.DockStyle.Right;
+            this.printButton.FlatAppearance.BorderSize = 0;
+            this.printButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.printButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
+            this.printButton.Location = new System.Drawing.Point(754, 0);
+            this.printButton.Name = "printButton";
+            this.printButton.Size = new System.Drawing.Size(72, 25);
+            this.printButton.TabIndex = 24;
+            this.printButton.Text = "PRINT";
+            this.printButton.UseVisualStyleBackColor = false;
+            this.printButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.printButton_MouseDown);
             // 
-            // L
+            // redoButton
             // 
-            this.L.BackColor = System.Drawing.Color.White;
-            this.L.BackgroundImage = global::ecraninternet.Properties.Resources.f;
-            this.L.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.L.Dock = System.Windows.Forms.DockStyle.Left;
-            this.L.FlatAppearance.BorderSize = 0;
-            this.L.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.L.Location = new System.Drawing.Point(35, 0);
-            this.L.Name = "L";
-            this.L.Size = new System.Drawing.Size(35, 25);
-            this.L.TabIndex = 7;
-            this.L.UseVisualStyleBackColor = false;
-            this.L.MouseDown += new System.Windows.Forms.MouseEventHandler(this.j);
+            this.redoButton.BackColor = System.Drawing.Color.White;
+            this.redoButton.BackgroundImage = global::ecraninternet.Properties.Resources.f;
+            this.redoButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.redoButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.redoButton.FlatAppearance.BorderSize = 0;
+            this.redoButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.redoButton.Location = new System.Drawing.Point(35, 0);
+            this.redoButton.Name = "redoButton";
+            this.redoButton.Size = new System.Drawing.Size(35, 25);
+            this.redoButton.TabIndex = 7;
+            this.redoButton.UseVisualStyleBackColor = false;
+            this.redoButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.redoButton_MouseDown);
             // 
-            // b10
+            // menuButton
             // 
-            this.b10.BackColor = System.Drawing.Color.White;
-            this.b10.BackgroundImage = global::ecraninternet.Properties.Resources.f;
-            this.b10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.b10.Dock = System.Windows.Forms.DockStyle.Right;
-            this.b10.FlatAppearance.BorderSize = 0;
-            this.b10.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.b10.Location = new System.Drawing.Point(933, 0);
-            this.b10.Name = "b10";
-            this.b10.Size = new System.Drawing.Size(35, 25);
-            this.b10.TabIndex = 0;
-            this.b10.UseVisualStyleBackColor = false;
-            this.b10.MouseDown += new System.Windows.Forms.MouseEventHandler(this.b10_);
+            this.menuButton.BackColor = System.Drawing.Color.White;
+            this.menuButton.BackgroundImage = global::ecraninternet.Properties.Resources.f;
+            this.menuButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.menuButton.Dock = System.Windows.Forms.DockStyle.Right;
+            this.menuButton.FlatAppearance.BorderSize = 0;
+            this.menuButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.menuButton.Location = new System.Drawing.Point(933, 0);
+            this.menuButton.Name = "menuButton";
+            this.menuButton.Size = new System.Drawing.Size(35, 25);
+            this.menuButton.TabIndex = 0;
+            this.menuButton.UseVisualStyleBackColor = false;
+            this.menuButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.menuButton_MouseDown);
             // 
-            // V
+            // undoButton
             // 
-            this.V.AccessibleDescription = "";
-            this.V.AccessibleName = "";
-            this.V.BackColor = System.Drawing.Color.White;
-            this.V.BackgroundImage = global::ecraninternet.Properties.Resources.f;
-            this.V.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.V.Dock = System.Windows.Forms.DockStyle.Left;
-            this.V.FlatAppearance.BorderSize = 0;
-            this.V.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.V.Location = new System.Drawing.Point(0, 0);
-            this.V.Name = "V";
-            this.V.Size = new System.Drawing.Size(35, 25);
-            this.V.TabIndex = 8;
-            this.V.UseVisualStyleBackColor = false;
-            this.V.MouseDown += new System.Windows.Forms.MouseEventHandler(this.k);
+            this.undoButton.AccessibleDescription = "";
+            this.undoButton.AccessibleName = "";
+            this.undoButton.BackColor = System.Drawing.Color.White;
+            this.undoButton.BackgroundImage = global::ecraninternet.Properties.Resources.f;
+            this.undoButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.undoButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.undoButton.FlatAppearance.BorderSize = 0;
+            this.undoButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.undoButton.Location = new System.Drawing.Point(0, 0);
+            this.undoButton.Name = "undoButton";
+            this.undoButton.Size = new System.Drawing.Size(35, 25);
+            this.undoButton.TabIndex = 8;
+            this.undoButton.UseVisualStyleBackColor = false;
+            this.undoButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.undoButton_MouseDown);
             // 
-            // p2
+            // mainPanel
             // 
-            this.p2.Controls.Add(this.t);
-            this.p2.Controls.Add(this.p1);
-            this.p2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.p2.Location = new System.Drawing.Point(0, 0);
-            this.p2.Name = "p2";
-            this.p2.Size = new System.Drawing.Size(968, 595);
-            this.p2.TabIndex = 2;
-            this.p2.Visible = false;
-            this.p2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.p2_);
+            this.mainPanel.Controls.Add(this.tabs);
+            this.mainPanel.Controls.Add(this.buttonPanel);
+            this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mainPanel.Location = new System.Drawing.Point(0, 0);
+            this.mainPanel.Name = "mainPanel";
+            this.mainPanel.Size = new System.Drawing.Size(968, 595);
+            this.mainPanel.TabIndex = 2;
+            this.mainPanel.Visible = false;
+            this.mainPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mainPanel_MouseDown);
             // 
-            // c0
+            // commandMenu
             // 
-            this.c0.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.Aero,
-            this.tab,
-            this.ta});
-            this.c0.Name = "c1";
-            this.c0.Size = new System.Drawing.Size(68, 70);
+            this.commandMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.aeroItem,
+            this.addTabItem,
+            this.refreshTabsItem});
+            this.commandMenu.Name = "commandMenu";
+            this.commandMenu.Size = new System.Drawing.Size(68, 70);
             // 
-            // Aero
+            // aeroItem
             // 
-            this.Aero.Name = "Aero";
-            this.Aero.Size = new System.Drawing.Size(67, 22);
-            this.Aero.Click += new System.EventHandler(this.Aero_);
+            this.aeroItem.Name = "aeroItem";
+            this.aeroItem.Size = new System.Drawing.Size(67, 22);
+            this.aeroItem.Click += new System.EventHandler(this.aeroItem_Click);
             // 
-            // tab
+            // addTabItem
             // 
-            this.tab.Name = "tab";
-            this.tab.Size = new System.Drawing.Size(67, 22);
-            this.tab.Click += new System.EventHandler(this.tab_);
+            this.addTabItem.Name = "addTabItem";
+            this.addTabItem.Size = new System.Drawing.Size(67, 22);
+            this.addTabItem.Click += new System.EventHandler(this.addTabItem_Click);
             // 
-            // ta
+            // refreshTabsItem
             // 
-            this.ta.Name = "ta";
-            this.ta.Size = new System.Drawing.Size(67, 22);
-            this.ta.Click += new System.EventHandler(this.ta_);
+            this.refreshTabsItem.Name = "refreshTabsItem";
+            this.refreshTabsItem.Size = new System.Drawing.Size(67, 22);
+            this.refreshTabsItem.Click += new System.EventHandler(this.refreshTabsItem_Click);
             // 
-            // o1
+            // openDialog
             // 
-            this.o1.FileName = "openFileDialog1";
+            this.openDialog.FileName = "openFileDialog1";
             // 
-            // r1
+            // printDialog
             // 
-            this.r1.Document = this.d1;
-            this.r1.UseEXDialog = true;
+            this.printDialog.Document = this.printDocument;
+            this.printDialog.UseEXDialog = true;
             // 
-            // d1
+            // printDocument
             // 
-            this.d1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.d1_);
+            this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
             // 
             // EditorForm
             // 
@@ -330,50 +330,50 @@ namespace ecraninternet {
             this.AutoValidate = System.Windows.Forms.AutoValidate.Disable;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(968, 595);
-            this.Controls.Add(this.p2);
+            this.Controls.Add(this.mainPanel);
             this.DoubleBuffered = true;
             this.MinimumSize = new System.Drawing.Size(664, 454);
             this.Name = "EditorForm";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ecran text";
-            this.Load += new System.EventHandler(this.I);
-            this.c1.ResumeLayout(false);
-            this.p1.ResumeLayout(false);
-            this.p2.ResumeLayout(false);
-            this.c0.ResumeLayout(false);
+            this.Load += new System.EventHandler(this.EditorForm_Load);
+            this.menu.ResumeLayout(false);
+            this.buttonPanel.ResumeLayout(false);
+            this.mainPanel.ResumeLayout(false);
+            this.commandMenu.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private System.Windows.Forms.Panel p1;
-        private System.Windows.Forms.Button L;
-        private System.Windows.Forms.Button V;
-        private System.Windows.Forms.Button U;
-        private System.Windows.Forms.Button w;
-        private System.Windows.Forms.Panel p2;
-        private System.Windows.Forms.ContextMenuStrip c1;
-        private System.Windows.Forms.ToolStripMenuItem F;
-        private System.Windows.Forms.ToolStripMenuItem N;
-        private System.Windows.Forms.TabControl t;
-        private System.Windows.Forms.ToolStripMenuItem Wi;
-        private System.Windows.Forms.ContextMenuStrip c0;
-        private System.Windows.Forms.ToolStripMenuItem ta;
-        private System.Windows.Forms.ToolStripMenuItem Aero;
-        private System.Windows.Forms.ToolStripMenuItem tab;
-        private System.Windows.Forms.Button b11;
-        private System.Windows.Forms.Button b2;
-        private System.Windows.Forms.OpenFileDialog o1;
-        private System.Windows.Forms.SaveFileDialog s1;
-        private System.Windows.Forms.FontDialog n1;
-        private System.Windows.Forms.ColorDialog l1;
-        private System.Windows.Forms.PrintDialog r1;
-        private System.Drawing.Printing.PrintDocument d1;
-        private System.Windows.Forms.Button b1;
-        private System.Windows.Forms.Button b9;
-        private System.Windows.Forms.Button b12;
-        private System.Windows.Forms.Button b10;
+        private System.Windows.Forms.Panel buttonPanel;
+        private System.Windows.Forms.Button redoButton;
+        private System.Windows.Forms.Button undoButton;
+        private System.Windows.Forms.Button newTabButton;
+        private System.Windows.Forms.Button closeTabButton;
+        private System.Windows.Forms.Panel mainPanel;
+        private System.Windows.Forms.ContextMenuStrip menu;
+        private System.Windows.Forms.ToolStripMenuItem fullScreenItem;
+        private System.Windows.Forms.ToolStripMenuItem infoItem;
+        private System.Windows.Forms.TabControl tabs;
+        private System.Windows.Forms.ToolStripMenuItem newWindowItem;
+        private System.Windows.Forms.ContextMenuStrip commandMenu;
+        private System.Windows.Forms.ToolStripMenuItem refreshTabsItem;
+        private System.Windows.Forms.ToolStripMenuItem aeroItem;
+        private System.Windows.Forms.ToolStripMenuItem addTabItem;
+        private System.Windows.Forms.Button saveButton;
+        private System.Windows.Forms.Button openButton;
+        private System.Windows.Forms.OpenFileDialog openDialog;
+        private System.Windows.Forms.SaveFileDialog saveDialog;
+        private System.Windows.Forms.FontDialog fontDialog;
+        private System.Windows.Forms.ColorDialog colorDialog;
+        private System.Windows.Forms.PrintDialog printDialog;
+        private System.Drawing.Printing.PrintDocument printDocument;
+        private System.Windows.Forms.Button fontButton;
+        private System.Windows.Forms.Button colorButton;
+        private System.Windows.Forms.Button printButton;
+        private System.Windows.Forms.Button menuButton;
     }
 }

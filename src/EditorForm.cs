@@ -75,7 +75,7 @@ namespace ecraninternet
 
         TabPage T
         {
-            get { return t.SelectedTab; }
+            get { return tabs.SelectedTab; }
         }
 
         RichTextBox W
@@ -92,7 +92,7 @@ namespace ecraninternet
             InitializeComponent();
         }
 
-        private void I(object s, EventArgs e)
+        private void EditorForm_Load(object s, EventArgs e)
         {
             System.Drawing.Graphics M = this.CreateGraphics();
 
@@ -135,133 +135,133 @@ namespace ecraninternet
 
             RichTextBox r = new RichTextBox();
 
-            t.TabPages.Add("Document");
-            t.SelectTab(i-1);
-            t.SelectedTab.BackColor = Color.White;
+            tabs.TabPages.Add("Document");
+            tabs.SelectTab(i-1);
+            tabs.SelectedTab.BackColor = Color.White;
 
             r.Dock = DockStyle.Fill;
             r.Font = new Font("Calibri", 12);
             T.Controls.Add(r);
             i++;
 
-            ta.PerformClick();
+            refreshTabsItem.PerformClick();
 
-            p2.Show();
+            mainPanel.Show();
             // The undo and menu buttons share one image resource, so their icons are told apart by
             // rotating the image in place.
-            V.BackgroundImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
+            undoButton.BackgroundImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
             
-            b10.BackgroundImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
+            menuButton.BackgroundImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
             // The glass frame is applied in code after load, and Escape and the menu button
             // reapply it the same way.
-            Aero.PerformClick();
+            aeroItem.PerformClick();
             WindowState = FormWindowState.Maximized;
 
             W.Select();
         }
         
-        private void t_(object s, EventArgs e)
+        private void tabs_SelectedIndexChanged(object s, EventArgs e)
         {            
             // The selection colour can't be read when there is no selected tab, for example while
             // tabs are being swapped or disposed, so that failure is ignored.
             try
             {
-                b9.BackColor = W.SelectionColor;
+                colorButton.BackColor = W.SelectionColor;
                 W.Select(); 
             }
             catch { }
-            ta.PerformClick();
+            refreshTabsItem.PerformClick();
         }
 
-        private void k(object s, MouseEventArgs e) { W.Undo(); W.Select(); }
+        private void undoButton_MouseDown(object s, MouseEventArgs e) { W.Undo(); W.Select(); }
 
-        private void j(object s, MouseEventArgs e) { W.Redo(); W.Select(); }
+        private void redoButton_MouseDown(object s, MouseEventArgs e) { W.Redo(); W.Select(); }
 
-        private void H(object s, MouseEventArgs e) { tab.PerformClick(); }
+        private void newTabButton_MouseDown(object s, MouseEventArgs e) { addTabItem.PerformClick(); }
 
-        private void E(object s, MouseEventArgs e)
+        private void closeTabButton_MouseDown(object s, MouseEventArgs e)
         {
-            if (t.TabPages.Count > 1)
+            if (tabs.TabPages.Count > 1)
             {
                 // Disposing the selected page removes it from the tab control. Selection then
                 // moves to the last tab, not to a neighbouring one.
-                t.SelectedTab.Dispose();
-                t.SelectTab(t.TabPages.Count - 1);
+                tabs.SelectedTab.Dispose();
+                tabs.SelectTab(tabs.TabPages.Count - 1);
                 i--;
                 W.Select();
             }
 
             // With only one tab left the close button is hidden, so the last tab can never be
             // closed.
-            if (t.TabPages.Count == 1) { w.Hide(); }
+            if (tabs.TabPages.Count == 1) { closeTabButton.Hide(); }
         }
 
-        private void tab_(object s, EventArgs e)
+        private void addTabItem_Click(object s, EventArgs e)
         {
             RichTextBox r = new RichTextBox();
 
-            t.TabPages.Add("Document");
+            tabs.TabPages.Add("Document");
             // Selects the tab just added. This relies on i-1 equalling the new last index, so a
             // tab count that drifts from i selects the wrong tab or throws.
-            t.SelectTab(i-1);
-            t.SelectedTab.BackColor = Color.White;
+            tabs.SelectTab(i-1);
+            tabs.SelectedTab.BackColor = Color.White;
 
             r.Dock = DockStyle.Fill;
             r.Font = new Font("Calibri", 12);
             T.Controls.Add(r);
             i++;
-            w.Show();
+            closeTabButton.Show();
             W.Select();
-            b9.BackColor = Color.Black;
+            colorButton.BackColor = Color.Black;
         }
 
-        private void ta_(object s, EventArgs e)
+        private void refreshTabsItem_Click(object s, EventArgs e)
         {
             try
             {
                 // Tab captions hold the file path after an open or save. An emptied document goes
                 // back to the default caption.
-                if (String.IsNullOrEmpty(W.Text) && t.SelectedTab.Text != "Document")
+                if (String.IsNullOrEmpty(W.Text) && tabs.SelectedTab.Text != "Document")
                 {
-                    t.SelectedTab.Text = "Document";  
+                    tabs.SelectedTab.Text = "Document";  
                 }
             }
             catch { }
 
             // Tab widths are fixed because SizeMode is Fixed, so they are scaled to DPI here the
-            // same way the window size is in I.
+            // same way the window size is in EditorForm_Load.
             System.Drawing.Graphics M = this.CreateGraphics();
 
             if (M.DpiX < 120)
-                t.ItemSize = new Size(245, 22);
+                tabs.ItemSize = new Size(245, 22);
 
             else if (M.DpiX >= 120 && M.DpiX < 144)
-                t.ItemSize = new System.Drawing.Size(329, 28);            
+                tabs.ItemSize = new System.Drawing.Size(329, 28);            
 
             else if (M.DpiX == 144)
             {
                 if (M.DpiX > 144)
-                    t.ItemSize = new System.Drawing.Size(494, 44);
+                    tabs.ItemSize = new System.Drawing.Size(494, 44);
                 
                 else
-                    t.ItemSize = new System.Drawing.Size(368, 33);
+                    tabs.ItemSize = new System.Drawing.Size(368, 33);
             }
 
             else
-                t.ItemSize = new System.Drawing.Size(494, 44);
+                tabs.ItemSize = new System.Drawing.Size(494, 44);
             M.Dispose();
         }
 
-        private void Aero_(object s, EventArgs e)
+        private void aeroItem_Click(object s, EventArgs e)
         {
             Color k = Color.FromArgb(0xFF, 0xDD, 0xDC, 0xDC);
 
             // Pixels painted in this colour become see-through. The same colour on both panels
             // lets the extended glass frame show through them.
             this.TransparencyKey = k;
-            p1.BackColor = k;
-            p2.BackColor = k;
+            buttonPanel.BackColor = k;
+            mainPanel.BackColor = k;
             var M = new EditorForm.MARGINS();
             // A large top margin so the glass frame reaches over the whole client area.
             M.T = 0x1680;
@@ -269,19 +269,19 @@ namespace ecraninternet
             DwmExtendFrameIntoClientArea(h, ref M);
         }
 
-        private void f(object s, EventArgs e)
+        private void fullScreenItem_Click(object s, EventArgs e)
         {
             FormBorderStyle = FormBorderStyle.None;
             // Going to Normal before Maximized makes the window maximize again without its border,
             // so it covers the full screen.
             WindowState = FormWindowState.Normal;
             WindowState = FormWindowState.Maximized;
-            p1.BackColor = Color.White;
-            p2.BackColor = Color.White;
+            buttonPanel.BackColor = Color.White;
+            mainPanel.BackColor = Color.White;
             TopMost = true;
         }
 
-        private void p1_(object s, MouseEventArgs e)
+        private void buttonPanel_MouseDown(object s, MouseEventArgs e)
         {
             if (FormBorderStyle == FormBorderStyle.Sizable)
             {
@@ -292,7 +292,7 @@ namespace ecraninternet
             }
         }
 
-        private void p2_(object s, MouseEventArgs e)
+        private void mainPanel_MouseDown(object s, MouseEventArgs e)
         {
             if (FormBorderStyle == FormBorderStyle.Sizable)
             {
@@ -301,9 +301,9 @@ namespace ecraninternet
             }
         }
 
-        private void t_(object s, MouseEventArgs e)
+        private void tabs_MouseDown(object s, MouseEventArgs e)
         {
-            if (t.TabPages.Count > 1)
+            if (tabs.TabPages.Count > 1)
             {
                 // With more than one tab, a press starts a possible tab drag. With a single tab,
                 // the tab strip drags the window instead.
@@ -320,13 +320,13 @@ namespace ecraninternet
             }
         }
 
-        private void Z(object s, EventArgs e)
+        private void infoItem_Click(object s, EventArgs e)
         {
             InfoForm Info = new InfoForm();
             Info.Show();
         }
 
-        private void Wi_(object s, EventArgs e)
+        private void newWindowItem_Click(object s, EventArgs e)
         {
             try { Process.Start(@"Launcher.exe"); }
             catch { MessageBox.Show("Launcher.exe is missing."); } 
@@ -336,42 +336,42 @@ namespace ecraninternet
         {
             if (y == (Keys.T | Keys.Control))
             {
-                tab.PerformClick(); return true;
+                addTabItem.PerformClick(); return true;
             }
 
             else if (y == (Keys.N | Keys.Control))
             {
-                Wi.PerformClick(); return true;
+                newWindowItem.PerformClick(); return true;
             }
 
             else if (y == (Keys.F11))
             {
                 // No return true here, so F11 and Escape are also passed on to base handling.
-                this.F.PerformClick();
+                fullScreenItem.PerformClick();
             }
 
             else if(y == Keys.Escape)
             {
                 FormBorderStyle = FormBorderStyle.Sizable;
-                Aero.PerformClick();
+                aeroItem.PerformClick();
                 TopMost = false;
             }
 
             return base.ProcessCmdKey(ref m, y);
         }
 
-        private void b10_(object s, MouseEventArgs e)
+        private void menuButton_MouseDown(object s, MouseEventArgs e)
         {
             if (FormBorderStyle != FormBorderStyle.None)
             {
-                c1.Show(b10, new Point(0, b10.Height));
+                menu.Show(menuButton, new Point(0, menuButton.Height));
                 W.Select();
             }
 
             else
             {
                 FormBorderStyle = FormBorderStyle.Sizable;
-                Aero.PerformClick();
+                aeroItem.PerformClick();
                 TopMost = false;
             }
         }
@@ -380,7 +380,7 @@ namespace ecraninternet
         {
             // Asks for confirmation only when more than one tab is open. A single tab closes
             // without asking.
-            if (t.TabPages.Count > 1 && !Cl()) { e.Cancel = true; }
+            if (tabs.TabPages.Count > 1 && !Cl()) { e.Cancel = true; }
         }
 
         public static bool Cl()
@@ -390,68 +390,68 @@ namespace ecraninternet
             if(r == DialogResult.Yes) { return true; }
             else { return false; }
         }
-        private void b2_(object s, MouseEventArgs e)
+        private void openButton_MouseDown(object s, MouseEventArgs e)
         {
-            t.SelectedTab.Select();
+            tabs.SelectedTab.Select();
 
-            o1.Filter = "Text (*.txt) | *.txt";
-            o1.FileName = "";
+            openDialog.Filter = "Text (*.txt) | *.txt";
+            openDialog.FileName = "";
 
-            if (o1.ShowDialog() == DialogResult.OK)
+            if (openDialog.ShowDialog() == DialogResult.OK)
             {
                 // LoadFile without a type expects rich text and throws ArgumentException for other
                 // content, so the file is reloaded as plain text.
-                try { W.LoadFile(o1.FileName); }
-                catch (ArgumentException) { W.LoadFile(o1.FileName, RichTextBoxStreamType.PlainText); }
-                t.SelectedTab.Text = o1.FileName;
+                try { W.LoadFile(openDialog.FileName); }
+                catch (ArgumentException) { W.LoadFile(openDialog.FileName, RichTextBoxStreamType.PlainText); }
+                tabs.SelectedTab.Text = openDialog.FileName;
 
-                ta.PerformClick();
+                refreshTabsItem.PerformClick();
             }
         }
 
-        private void b11_(object s, MouseEventArgs e)
+        private void saveButton_MouseDown(object s, MouseEventArgs e)
         {
             W.Select();
-            s1.Filter = "Text (*.txt) | *.txt";
-            s1.FileName = t.SelectedTab.Text;
+            saveDialog.Filter = "Text (*.txt) | *.txt";
+            saveDialog.FileName = tabs.SelectedTab.Text;
 
-            if (s1.ShowDialog() == DialogResult.OK)
+            if (saveDialog.ShowDialog() == DialogResult.OK)
             {
                 // SaveFile without a type writes rich-text format even though the filter names
                 // .txt.
-                W.SaveFile(s1.FileName);
-                t.SelectedTab.Text = s1.FileName;
+                W.SaveFile(saveDialog.FileName);
+                tabs.SelectedTab.Text = saveDialog.FileName;
 
-                ta.PerformClick();
+                refreshTabsItem.PerformClick();
             }
         }
 
-        private void b1_(object s, MouseEventArgs e)
+        private void fontButton_MouseDown(object s, MouseEventArgs e)
         {
             W.Select();
-            if (n1.ShowDialog() == DialogResult.OK) { W.SelectionFont = n1.Font; }
+            if (fontDialog.ShowDialog() == DialogResult.OK) { W.SelectionFont = fontDialog.Font; }
         }
 
-        private void b9_(object s, MouseEventArgs e)
+        private void colorButton_MouseDown(object s, MouseEventArgs e)
         {
             W.Select();
 
-            if (l1.ShowDialog() == DialogResult.OK)
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
-                W.SelectionColor = l1.Color;
-                b9.BackColor = l1.Color;
+                W.SelectionColor = colorDialog.Color;
+                colorButton.BackColor = colorDialog.Color;
             }
         }
 
-        private void b12_(object s, MouseEventArgs e)
+        private void printButton_MouseDown(object s, MouseEventArgs e)
         {
             W.Select();
-            if (r1.ShowDialog() == DialogResult.OK) { d1.Print(); }
+            if (printDialog.ShowDialog() == DialogResult.OK) { printDocument.Print(); }
         }
 
         int P;
 
-        private void d1_(object s, PrintPageEventArgs e)
+        private void printDocument_PrintPage(object s, PrintPageEventArgs e)
         {
             // Draws the selected tab's text from P on, as much as fits in the margins, and goes on
             // to another page while text remains. P starts from the top again at the next print.
@@ -464,7 +464,7 @@ namespace ecraninternet
             if (!e.HasMorePages) { P = 0; }
         }
 
-        private void t_Move(object sender, MouseEventArgs e)
+        private void tabs_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left)
                 return;
@@ -475,13 +475,13 @@ namespace ecraninternet
             TabPage tp = Hover();
             if (tp != null && !r.Contains(e.X, e.Y))
             {
-                t.DoDragDrop(tp, DragDropEffects.All);
+                tabs.DoDragDrop(tp, DragDropEffects.All);
                 // Reset once the drag is over; a new press records a fresh point.
                 DragStartPosition = Point.Empty;
             }
         }
 
-        private void t_Drag(object sender, DragEventArgs e)
+        private void tabs_DragOver(object sender, DragEventArgs e)
         {
             TabPage tp = Hover();
             if (tp == null)
@@ -499,15 +499,15 @@ namespace ecraninternet
                     return;
                 }
 
-                Rectangle r = t.GetTabRect(t.TabPages.IndexOf(tp));
+                Rectangle r = tabs.GetTabRect(tabs.TabPages.IndexOf(tp));
                 // Shrinking the target rectangle by 3 pixels keeps the pointer from swapping tabs
                 // back and forth on a shared edge while dragging.
                 r.Inflate(-3, -3);
 
-                if (r.Contains(t.PointToClient(new Point(e.X, e.Y))))
+                if (r.Contains(tabs.PointToClient(new Point(e.X, e.Y))))
                 {
                     Swap(tp1, tp);
-                    t.SelectedTab = tp1;
+                    tabs.SelectedTab = tp1;
                 }
             }
         }
@@ -515,11 +515,11 @@ namespace ecraninternet
         private TabPage Hover()
         {
             TabPage ht = null;
-            for (int i = 0; i <= t.TabCount - 1; i++)
+            for (int i = 0; i <= tabs.TabCount - 1; i++)
             {
-                if (t.GetTabRect(i).Contains(t.PointToClient(Cursor.Position)))
+                if (tabs.GetTabRect(i).Contains(tabs.PointToClient(Cursor.Position)))
                 {
-                    ht = t.TabPages[i];
+                    ht = tabs.TabPages[i];
                     break;
                 }
             }
@@ -528,14 +528,14 @@ namespace ecraninternet
 
         private void Swap(TabPage tp1, TabPage tp2)
         {
-            int i1 = t.TabPages.IndexOf(tp1);
-            int i2 = t.TabPages.IndexOf(tp2);
+            int i1 = tabs.TabPages.IndexOf(tp1);
+            int i2 = tabs.TabPages.IndexOf(tp2);
             // Both indices are read before the pages move. Each page is taken out and put back at
             // the other's index, which swaps them wherever they stand.
-            t.TabPages.Remove(tp1);
-            t.TabPages.Insert(i2, tp1);
-            t.TabPages.Remove(tp2);
-            t.TabPages.Insert(i1, tp2);
+            tabs.TabPages.Remove(tp1);
+            tabs.TabPages.Insert(i2, tp1);
+            tabs.TabPages.Remove(tp2);
+            tabs.TabPages.Insert(i1, tp2);
         }
     }
 }

@@ -31,7 +31,7 @@ public class EditorFormTests : IDisposable
         return (T)typeof(EditorForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
     }
 
-    TabControl Tabs { get { return Field<TabControl>("t"); } }
+    TabControl Tabs { get { return Field<TabControl>("tabs"); } }
 
     RichTextBox Document { get { return (RichTextBox)Tabs.SelectedTab.Controls[0]; } }
 
@@ -89,8 +89,8 @@ public class EditorFormTests : IDisposable
         Assert.Equal(new[] { "Document" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
         Assert.True(Document.Focused);
         Assert.Equal(new Size(984, 634), f.Size);
-        Assert.Equal(f.TransparencyKey, Field<Panel>("p1").BackColor);
-        Assert.Equal(f.TransparencyKey, Field<Panel>("p2").BackColor);
+        Assert.Equal(f.TransparencyKey, Field<Panel>("buttonPanel").BackColor);
+        Assert.Equal(f.TransparencyKey, Field<Panel>("mainPanel").BackColor);
         // The glass frame's margins reach DwmExtendFrameIntoClientArea as its four ints.
         Assert.Equal(16, Marshal.SizeOf(typeof(EditorForm.MARGINS)));
     }
@@ -98,12 +98,12 @@ public class EditorFormTests : IDisposable
     [Fact]
     public void NewTab_ButtonAndCtrlT_AddAndSelectDocumentTab()
     {
-        Field<Button>("b9").BackColor = Color.Red;
-        Press(Field<Button>("U"));
+        Field<Button>("colorButton").BackColor = Color.Red;
+        Press(Field<Button>("newTabButton"));
         Assert.Equal(1, Tabs.SelectedIndex);
         Assert.Equal("Document", Tabs.SelectedTab.Text);
-        Assert.True(Field<Button>("w").Visible);
-        Assert.Equal(Color.Black, Field<Button>("b9").BackColor);
+        Assert.True(Field<Button>("closeTabButton").Visible);
+        Assert.Equal(Color.Black, Field<Button>("colorButton").BackColor);
 
         Key(Keys.Control | Keys.T);
         Assert.Equal(3, Tabs.TabCount);
@@ -113,20 +113,20 @@ public class EditorFormTests : IDisposable
     [Fact]
     public void CloseTab_ClosesSelectedSelectsLastAndHidesAtOneTab()
     {
-        Press(Field<Button>("U"));
-        Press(Field<Button>("U"));
+        Press(Field<Button>("newTabButton"));
+        Press(Field<Button>("newTabButton"));
         TabPage middle = Tabs.TabPages[1];
         Tabs.SelectedTab = middle;
 
-        Press(Field<Button>("w"));
+        Press(Field<Button>("closeTabButton"));
         Assert.DoesNotContain(middle, Tabs.TabPages.Cast<TabPage>());
         Assert.Equal(1, Tabs.SelectedIndex);
 
-        Press(Field<Button>("w"));
+        Press(Field<Button>("closeTabButton"));
         Assert.Equal(1, Tabs.TabCount);
-        Assert.False(Field<Button>("w").Visible);
+        Assert.False(Field<Button>("closeTabButton").Visible);
 
-        Press(Field<Button>("U"));
+        Press(Field<Button>("newTabButton"));
         Assert.Equal(1, Tabs.SelectedIndex);
     }
 
@@ -134,9 +134,9 @@ public class EditorFormTests : IDisposable
     public void UndoAndRedo()
     {
         Document.SelectedText = "typed";
-        Press(Field<Button>("V"));
+        Press(Field<Button>("undoButton"));
         Assert.Equal("", Document.Text);
-        Press(Field<Button>("L"));
+        Press(Field<Button>("redoButton"));
         Assert.Equal("typed", Document.Text);
     }
 
@@ -144,7 +144,7 @@ public class EditorFormTests : IDisposable
     public void Open_LoadsRichTextAndCaptionsThePath()
     {
         string rich = Temp(".rtf", @"{\rtf1\ansi {\b bold} words}");
-        Answer(() => Press(Field<Button>("b2")), "Open", rich);
+        Answer(() => Press(Field<Button>("openButton")), "Open", rich);
         Assert.Equal("bold words", Document.Text);
         Document.Select(0, 4);
         Assert.True(Document.SelectionFont.Bold);
@@ -156,12 +156,12 @@ public class EditorFormTests : IDisposable
     {
         Document.Text = "saved words";
         string path = Temp(".rtf");
-        Answer(() => Press(Field<Button>("b11")), "Save", path);
+        Answer(() => Press(Field<Button>("saveButton")), "Save", path);
         Assert.Equal(path, Tabs.SelectedTab.Text);
         Assert.StartsWith(@"{\rtf", File.ReadAllText(path));
 
-        Press(Field<Button>("U"));
-        Answer(() => Press(Field<Button>("b2")), "Open", path);
+        Press(Field<Button>("newTabButton"));
+        Answer(() => Press(Field<Button>("openButton")), "Open", path);
         Assert.Equal("saved words", Document.Text.TrimEnd());
     }
 
@@ -170,55 +170,55 @@ public class EditorFormTests : IDisposable
     {
         Document.SelectionColor = Color.Red;
         Tabs.SelectedTab.Text = "gone.txt";
-        Press(Field<Button>("U"));
-        Assert.Equal(Color.Black, Field<Button>("b9").BackColor);
+        Press(Field<Button>("newTabButton"));
+        Assert.Equal(Color.Black, Field<Button>("colorButton").BackColor);
 
         Tabs.SelectedIndex = 0;
-        Assert.Equal(Color.Red.ToArgb(), Field<Button>("b9").BackColor.ToArgb());
+        Assert.Equal(Color.Red.ToArgb(), Field<Button>("colorButton").BackColor.ToArgb());
         Assert.Equal("Document", Tabs.SelectedTab.Text);
     }
 
     [Fact]
     public void Font_SetsSelectionFontFromDialog()
     {
-        Answer(() => Press(Field<Button>("b1")), "OK");
-        Assert.Equal(Field<FontDialog>("n1").Font, Document.SelectionFont);
+        Answer(() => Press(Field<Button>("fontButton")), "OK");
+        Assert.Equal(Field<FontDialog>("fontDialog").Font, Document.SelectionFont);
     }
 
     [Fact]
     public void Colour_SetsSelectionAndButtonColourFromDialog()
     {
-        Field<ColorDialog>("l1").Color = Color.Green;
-        Answer(() => Press(Field<Button>("b9")), "OK");
+        Field<ColorDialog>("colorDialog").Color = Color.Green;
+        Answer(() => Press(Field<Button>("colorButton")), "OK");
         Assert.Equal(Color.Green.ToArgb(), Document.SelectionColor.ToArgb());
-        Assert.Equal(Color.Green.ToArgb(), Field<Button>("b9").BackColor.ToArgb());
+        Assert.Equal(Color.Green.ToArgb(), Field<Button>("colorButton").BackColor.ToArgb());
     }
 
     [Fact]
     public void FullScreen_MenuAndF11_EscapeAndMenuButtonRestore()
     {
-        Field<ToolStripMenuItem>("F").PerformClick();
+        Field<ToolStripMenuItem>("fullScreenItem").PerformClick();
         Assert.Equal(FormBorderStyle.None, f.FormBorderStyle);
         Assert.True(f.TopMost);
-        Assert.Equal(Color.White, Field<Panel>("p1").BackColor);
+        Assert.Equal(Color.White, Field<Panel>("buttonPanel").BackColor);
 
         Key(Keys.Escape);
         Assert.Equal(FormBorderStyle.Sizable, f.FormBorderStyle);
         Assert.False(f.TopMost);
-        Assert.Equal(f.TransparencyKey, Field<Panel>("p1").BackColor);
+        Assert.Equal(f.TransparencyKey, Field<Panel>("buttonPanel").BackColor);
 
         Key(Keys.F11);
         Assert.Equal(FormBorderStyle.None, f.FormBorderStyle);
-        Press(Field<Button>("b10"));
+        Press(Field<Button>("menuButton"));
         Assert.Equal(FormBorderStyle.Sizable, f.FormBorderStyle);
-        Assert.False(Field<ContextMenuStrip>("c1").Visible);
+        Assert.False(Field<ContextMenuStrip>("menu").Visible);
     }
 
     [Fact]
     public void MenuButton_OpensMenu()
     {
-        var menu = Field<ContextMenuStrip>("c1");
-        Press(Field<Button>("b10"));
+        var menu = Field<ContextMenuStrip>("menu");
+        Press(Field<Button>("menuButton"));
         Assert.True(menu.Visible);
         Assert.Equal(new[] { "New Window", "Full Screen", "Info" }, menu.Items.Cast<ToolStripItem>().Select(x => x.Text));
         menu.Close();
@@ -227,7 +227,7 @@ public class EditorFormTests : IDisposable
     [Fact]
     public void DraggingTabOverAnother_SwapsThem()
     {
-        Press(Field<Button>("U"));
+        Press(Field<Button>("newTabButton"));
         TabPage first = Tabs.TabPages[0], second = Tabs.TabPages[1];
         Rectangle target = Tabs.RectangleToScreen(Tabs.GetTabRect(1));
         Point over = new Point(target.X + target.Width / 2, target.Y + target.Height / 2);
@@ -243,12 +243,12 @@ public class EditorFormTests : IDisposable
     [Fact]
     public void CloseWindow_AsksWithSeveralTabsAndClosesWithOne()
     {
-        Press(Field<Button>("U"));
+        Press(Field<Button>("newTabButton"));
         Form asked = Answer(f.Close, "No");
         Assert.NotNull(asked);
         Assert.False(f.IsDisposed);
 
-        Press(Field<Button>("w"));
+        Press(Field<Button>("closeTabButton"));
         Assert.Null(Answer(f.Close, "No"));
         Assert.True(f.IsDisposed);
     }
@@ -256,7 +256,7 @@ public class EditorFormTests : IDisposable
     [Fact]
     public void Info_OpensWindowWithVersion()
     {
-        Field<ToolStripMenuItem>("N").PerformClick();
+        Field<ToolStripMenuItem>("infoItem").PerformClick();
         InfoForm info = Application.OpenForms.OfType<InfoForm>().Single();
         string version = typeof(EditorForm).Assembly.GetName().Version.ToString();
         Assert.Contains(All(info), c => c.Text.Contains(version));
@@ -296,7 +296,7 @@ public class EditorFormTests : IDisposable
     public void NewWindow_WithoutLauncher_SaysItIsMissing()
     {
         Environment.CurrentDirectory = Directory.CreateDirectory(Temp("")).FullName;
-        Form message = Answer(Field<ToolStripMenuItem>("Wi").PerformClick, "OK");
+        Form message = Answer(Field<ToolStripMenuItem>("newWindowItem").PerformClick, "OK");
         Assert.Equal("Launcher.exe is missing.", message.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(message));
     }
 
@@ -306,7 +306,7 @@ public class EditorFormTests : IDisposable
         string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
         var before = Directory.CreateDirectory(pdfs).GetFiles().Select(x => x.FullName).ToList();
         Document.Text = string.Join("\n", Enumerable.Range(1, 120).Select(n => "Line " + n));
-        Answer(() => Press(Field<Button>("b12")), "OK");
+        Answer(() => Press(Field<Button>("printButton")), "OK");
 
         string text = "";
         for (int n = 0; n < 150 && !text.Contains("Line 120"); n++)
