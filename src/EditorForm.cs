@@ -14,7 +14,7 @@ namespace ecraninternet
     public partial class EditorForm : Form
     {
         [DllImport("user32.dll")]
-        public static extern int SendMessage(IntPtr h, int M, int w, int l);
+        public static extern int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
 
         [DllImport("user32.dll")]
         public static extern bool ReleaseCapture();
@@ -22,38 +22,38 @@ namespace ecraninternet
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
         [DllImport("dwmapi.dll")]
-        public static extern int DwmExtendFrameIntoClientArea(IntPtr h, ref MARGINS p);
+        public static extern int DwmExtendFrameIntoClientArea(IntPtr hWnd, ref MARGINS margins);
 
         public struct MARGINS
         {
-            public int L, R, T, B;
+            public int cxLeftWidth, cxRightWidth, cyTopHeight, cyBottomHeight;
         }
 
-        public EditorForm.DWM.MARGINS M;
+        public EditorForm.DWM.MARGINS FrameMargins;
         /// <summary>
         /// Always one more than the number of tabs. New tabs are added at the end and selected by
-        /// index i-1, so every add and close must keep this count in step.
+        /// index nextTabNumber-1, so every add and close must keep this count in step.
         /// </summary>
-        int i = 1;
+        int nextTabNumber = 1;
         public class DWM
         {
             [DllImport("dwmapi.dll", PreserveSig = false)]
-            public static extern void DwmExtendFrameIntoClientArea(IntPtr h, ref MARGINS M);
+            public static extern void DwmExtendFrameIntoClientArea(IntPtr hWnd, ref MARGINS margins);
 
             [DllImport("dwmapi.dll", PreserveSig = false)]
             public static extern bool DwmIsCompositionEnabled();
 
             [DllImport("UxTheme.dll")]
-            public static extern int SetWindowThemeAttribute(IntPtr h, WindowThemeAttributeType w, ref WTA_OPTIONS a, uint s);
+            public static extern int SetWindowThemeAttribute(IntPtr hWnd, WindowThemeAttributeType attribute, ref WTA_OPTIONS options, uint size);
 
             public static uint WTNCA_NODRAWCAPTION = 0x00000001;
             public static uint WTNCA_NODRAWICON = 0x00000002;
             public static uint WTNCA_NOSYSMENU = 0x00000004;
             public static uint WTNCA_NOMIRRORHELP = 0x00000008;
 
-            public struct MARGINS { public int L, R, T, B; }
+            public struct MARGINS { public int cxLeftWidth, cxRightWidth, cyTopHeight, cyBottomHeight; }
 
-            public struct WTA_OPTIONS { public uint F, M; }
+            public struct WTA_OPTIONS { public uint dwFlags, dwMask; }
 
             public enum WindowThemeAttributeType : int
             {
@@ -63,26 +63,26 @@ namespace ecraninternet
 
         protected override void OnLoad(EventArgs e)
         {
-            M = new EditorForm.DWM.MARGINS();
-            EditorForm.DWM.DwmExtendFrameIntoClientArea(Handle, ref M);
+            FrameMargins = new EditorForm.DWM.MARGINS();
+            EditorForm.DWM.DwmExtendFrameIntoClientArea(Handle, ref FrameMargins);
 
-            var o = new EditorForm.DWM.WTA_OPTIONS();
-            o.M = EditorForm.DWM.WTNCA_NODRAWCAPTION | EditorForm.DWM.WTNCA_NODRAWICON;
-            o.F = EditorForm.DWM.WTNCA_NODRAWCAPTION | EditorForm.DWM.WTNCA_NODRAWICON;
-            EditorForm.DWM.SetWindowThemeAttribute(Handle, EditorForm.DWM.WindowThemeAttributeType.WTA_NONCLIENT, ref o, (uint)Marshal.SizeOf(typeof(EditorForm.DWM.WTA_OPTIONS)));
+            var options = new EditorForm.DWM.WTA_OPTIONS();
+            options.dwMask = EditorForm.DWM.WTNCA_NODRAWCAPTION | EditorForm.DWM.WTNCA_NODRAWICON;
+            options.dwFlags = EditorForm.DWM.WTNCA_NODRAWCAPTION | EditorForm.DWM.WTNCA_NODRAWICON;
+            EditorForm.DWM.SetWindowThemeAttribute(Handle, EditorForm.DWM.WindowThemeAttributeType.WTA_NONCLIENT, ref options, (uint)Marshal.SizeOf(typeof(EditorForm.DWM.WTA_OPTIONS)));
             base.OnLoad(e);
         }
 
-        TabPage T
+        TabPage CurrentTab
         {
             get { return tabs.SelectedTab; }
         }
 
-        RichTextBox W
+        RichTextBox CurrentEditor
         {
             // Assumes the selected tab's first control is its RichTextBox, as the tab creation
             // code adds it. Throws if no tab is selected or that control is something else.
-            get { return (RichTextBox)T.Controls[0]; }
+            get { return (RichTextBox)CurrentTab.Controls[0]; }
         }
   
         Point DragStartPosition = Point.Empty;
@@ -92,28 +92,28 @@ namespace ecraninternet
             InitializeComponent();
         }
 
-        private void EditorForm_Load(object s, EventArgs e)
+        private void EditorForm_Load(object sender, EventArgs e)
         {
-            System.Drawing.Graphics M = this.CreateGraphics();
+            System.Drawing.Graphics graphics = this.CreateGraphics();
 
             // The sizes step up with DPI. For example, 96 DPI uses 984x634, 120 DPI uses 1226x788
             // and 144 DPI uses 1470x945.
-            if (M.DpiX < 120)
+            if (graphics.DpiX < 120)
             {
                 Size = new Size(984, 634);
                 MinimumSize = new System.Drawing.Size(664, 454);
             }
-            else if (M.DpiX >= 120 && M.DpiX < 144)
+            else if (graphics.DpiX >= 120 && graphics.DpiX < 144)
             {
                 Size = new System.Drawing.Size(1226, 788);
                 MinimumSize = new System.Drawing.Size(826, 563);
             }
 
-            else if (M.DpiX == 144)
+            else if (graphics.DpiX == 144)
             {
                 // Never true, because the outer test requires DpiX to equal 144, so 144 DPI always
                 // takes the 1470x945 size.
-                if (M.DpiX > 144)
+                if (graphics.DpiX > 144)
                 {
                     Size = new System.Drawing.Size(1954, 1251);
                     MinimumSize = new System.Drawing.Size(1314, 891);
@@ -131,18 +131,18 @@ namespace ecraninternet
                 Size = new System.Drawing.Size(1954, 1251);
                 MinimumSize = new System.Drawing.Size(1314, 891);
             }
-            M.Dispose();
+            graphics.Dispose();
 
-            RichTextBox r = new RichTextBox();
+            RichTextBox editor = new RichTextBox();
 
             tabs.TabPages.Add("Document");
-            tabs.SelectTab(i-1);
+            tabs.SelectTab(nextTabNumber-1);
             tabs.SelectedTab.BackColor = Color.White;
 
-            r.Dock = DockStyle.Fill;
-            r.Font = new Font("Calibri", 12);
-            T.Controls.Add(r);
-            i++;
+            editor.Dock = DockStyle.Fill;
+            editor.Font = new Font("Calibri", 12);
+            CurrentTab.Controls.Add(editor);
+            nextTabNumber++;
 
             refreshTabsItem.PerformClick();
 
@@ -158,29 +158,29 @@ namespace ecraninternet
             aeroItem.PerformClick();
             WindowState = FormWindowState.Maximized;
 
-            W.Select();
+            CurrentEditor.Select();
         }
         
-        private void tabs_SelectedIndexChanged(object s, EventArgs e)
+        private void tabs_SelectedIndexChanged(object sender, EventArgs e)
         {            
             // The selection colour can't be read when there is no selected tab, for example while
             // tabs are being swapped or disposed, so that failure is ignored.
             try
             {
-                colorButton.BackColor = W.SelectionColor;
-                W.Select(); 
+                colorButton.BackColor = CurrentEditor.SelectionColor;
+                CurrentEditor.Select(); 
             }
             catch { }
             refreshTabsItem.PerformClick();
         }
 
-        private void undoButton_MouseDown(object s, MouseEventArgs e) { W.Undo(); W.Select(); }
+        private void undoButton_MouseDown(object sender, MouseEventArgs e) { CurrentEditor.Undo(); CurrentEditor.Select(); }
 
-        private void redoButton_MouseDown(object s, MouseEventArgs e) { W.Redo(); W.Select(); }
+        private void redoButton_MouseDown(object sender, MouseEventArgs e) { CurrentEditor.Redo(); CurrentEditor.Select(); }
 
-        private void newTabButton_MouseDown(object s, MouseEventArgs e) { addTabItem.PerformClick(); }
+        private void newTabButton_MouseDown(object sender, MouseEventArgs e) { addTabItem.PerformClick(); }
 
-        private void closeTabButton_MouseDown(object s, MouseEventArgs e)
+        private void closeTabButton_MouseDown(object sender, MouseEventArgs e)
         {
             if (tabs.TabPages.Count > 1)
             {
@@ -188,8 +188,8 @@ namespace ecraninternet
                 // moves to the last tab, not to a neighbouring one.
                 tabs.SelectedTab.Dispose();
                 tabs.SelectTab(tabs.TabPages.Count - 1);
-                i--;
-                W.Select();
+                nextTabNumber--;
+                CurrentEditor.Select();
             }
 
             // With only one tab left the close button is hidden, so the last tab can never be
@@ -197,32 +197,32 @@ namespace ecraninternet
             if (tabs.TabPages.Count == 1) { closeTabButton.Hide(); }
         }
 
-        private void addTabItem_Click(object s, EventArgs e)
+        private void addTabItem_Click(object sender, EventArgs e)
         {
-            RichTextBox r = new RichTextBox();
+            RichTextBox editor = new RichTextBox();
 
             tabs.TabPages.Add("Document");
-            // Selects the tab just added. This relies on i-1 equalling the new last index, so a
-            // tab count that drifts from i selects the wrong tab or throws.
-            tabs.SelectTab(i-1);
+            // Selects the tab just added. This relies on nextTabNumber-1 equalling the new last
+            // index, so a tab count that drifts from nextTabNumber selects the wrong tab or throws.
+            tabs.SelectTab(nextTabNumber-1);
             tabs.SelectedTab.BackColor = Color.White;
 
-            r.Dock = DockStyle.Fill;
-            r.Font = new Font("Calibri", 12);
-            T.Controls.Add(r);
-            i++;
+            editor.Dock = DockStyle.Fill;
+            editor.Font = new Font("Calibri", 12);
+            CurrentTab.Controls.Add(editor);
+            nextTabNumber++;
             closeTabButton.Show();
-            W.Select();
+            CurrentEditor.Select();
             colorButton.BackColor = Color.Black;
         }
 
-        private void refreshTabsItem_Click(object s, EventArgs e)
+        private void refreshTabsItem_Click(object sender, EventArgs e)
         {
             try
             {
                 // Tab captions hold the file path after an open or save. An emptied document goes
                 // back to the default caption.
-                if (String.IsNullOrEmpty(W.Text) && tabs.SelectedTab.Text != "Document")
+                if (String.IsNullOrEmpty(CurrentEditor.Text) && tabs.SelectedTab.Text != "Document")
                 {
                     tabs.SelectedTab.Text = "Document";  
                 }
@@ -231,17 +231,17 @@ namespace ecraninternet
 
             // Tab widths are fixed because SizeMode is Fixed, so they are scaled to DPI here the
             // same way the window size is in EditorForm_Load.
-            System.Drawing.Graphics M = this.CreateGraphics();
+            System.Drawing.Graphics graphics = this.CreateGraphics();
 
-            if (M.DpiX < 120)
+            if (graphics.DpiX < 120)
                 tabs.ItemSize = new Size(245, 22);
 
-            else if (M.DpiX >= 120 && M.DpiX < 144)
+            else if (graphics.DpiX >= 120 && graphics.DpiX < 144)
                 tabs.ItemSize = new System.Drawing.Size(329, 28);            
 
-            else if (M.DpiX == 144)
+            else if (graphics.DpiX == 144)
             {
-                if (M.DpiX > 144)
+                if (graphics.DpiX > 144)
                     tabs.ItemSize = new System.Drawing.Size(494, 44);
                 
                 else
@@ -250,26 +250,26 @@ namespace ecraninternet
 
             else
                 tabs.ItemSize = new System.Drawing.Size(494, 44);
-            M.Dispose();
+            graphics.Dispose();
         }
 
-        private void aeroItem_Click(object s, EventArgs e)
+        private void aeroItem_Click(object sender, EventArgs e)
         {
-            Color k = Color.FromArgb(0xFF, 0xDD, 0xDC, 0xDC);
+            Color transparent = Color.FromArgb(0xFF, 0xDD, 0xDC, 0xDC);
 
             // Pixels painted in this colour become see-through. The same colour on both panels
             // lets the extended glass frame show through them.
-            this.TransparencyKey = k;
-            buttonPanel.BackColor = k;
-            mainPanel.BackColor = k;
-            var M = new EditorForm.MARGINS();
+            this.TransparencyKey = transparent;
+            buttonPanel.BackColor = transparent;
+            mainPanel.BackColor = transparent;
+            var margins = new EditorForm.MARGINS();
             // A large top margin so the glass frame reaches over the whole client area.
-            M.T = 0x1680;
+            margins.cyTopHeight = 0x1680;
             System.IntPtr h = this.Handle;
-            DwmExtendFrameIntoClientArea(h, ref M);
+            DwmExtendFrameIntoClientArea(h, ref margins);
         }
 
-        private void fullScreenItem_Click(object s, EventArgs e)
+        private void fullScreenItem_Click(object sender, EventArgs e)
         {
             FormBorderStyle = FormBorderStyle.None;
             // Going to Normal before Maximized makes the window maximize again without its border,
@@ -281,7 +281,7 @@ namespace ecraninternet
             TopMost = true;
         }
 
-        private void buttonPanel_MouseDown(object s, MouseEventArgs e)
+        private void buttonPanel_MouseDown(object sender, MouseEventArgs e)
         {
             if (FormBorderStyle == FormBorderStyle.Sizable)
             {
@@ -292,7 +292,7 @@ namespace ecraninternet
             }
         }
 
-        private void mainPanel_MouseDown(object s, MouseEventArgs e)
+        private void mainPanel_MouseDown(object sender, MouseEventArgs e)
         {
             if (FormBorderStyle == FormBorderStyle.Sizable)
             {
@@ -301,7 +301,7 @@ namespace ecraninternet
             }
         }
 
-        private void tabs_MouseDown(object s, MouseEventArgs e)
+        private void tabs_MouseDown(object sender, MouseEventArgs e)
         {
             if (tabs.TabPages.Count > 1)
             {
@@ -320,52 +320,52 @@ namespace ecraninternet
             }
         }
 
-        private void infoItem_Click(object s, EventArgs e)
+        private void infoItem_Click(object sender, EventArgs e)
         {
             InfoForm Info = new InfoForm();
             Info.Show();
         }
 
-        private void newWindowItem_Click(object s, EventArgs e)
+        private void newWindowItem_Click(object sender, EventArgs e)
         {
             try { Process.Start(@"Launcher.exe"); }
             catch { MessageBox.Show("Launcher.exe is missing."); } 
         }
 
-        protected override bool ProcessCmdKey(ref Message m, Keys y)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (y == (Keys.T | Keys.Control))
+            if (keyData == (Keys.T | Keys.Control))
             {
                 addTabItem.PerformClick(); return true;
             }
 
-            else if (y == (Keys.N | Keys.Control))
+            else if (keyData == (Keys.N | Keys.Control))
             {
                 newWindowItem.PerformClick(); return true;
             }
 
-            else if (y == (Keys.F11))
+            else if (keyData == (Keys.F11))
             {
                 // No return true here, so F11 and Escape are also passed on to base handling.
                 fullScreenItem.PerformClick();
             }
 
-            else if(y == Keys.Escape)
+            else if(keyData == Keys.Escape)
             {
                 FormBorderStyle = FormBorderStyle.Sizable;
                 aeroItem.PerformClick();
                 TopMost = false;
             }
 
-            return base.ProcessCmdKey(ref m, y);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private void menuButton_MouseDown(object s, MouseEventArgs e)
+        private void menuButton_MouseDown(object sender, MouseEventArgs e)
         {
             if (FormBorderStyle != FormBorderStyle.None)
             {
                 menu.Show(menuButton, new Point(0, menuButton.Height));
-                W.Select();
+                CurrentEditor.Select();
             }
 
             else
@@ -380,17 +380,17 @@ namespace ecraninternet
         {
             // Asks for confirmation only when more than one tab is open. A single tab closes
             // without asking.
-            if (tabs.TabPages.Count > 1 && !Cl()) { e.Cancel = true; }
+            if (tabs.TabPages.Count > 1 && !ConfirmClose()) { e.Cancel = true; }
         }
 
-        public static bool Cl()
+        public static bool ConfirmClose()
         {
             var r = MessageBox.Show("Close all tabs?", "", MessageBoxButtons.YesNo);
 
             if(r == DialogResult.Yes) { return true; }
             else { return false; }
         }
-        private void openButton_MouseDown(object s, MouseEventArgs e)
+        private void openButton_MouseDown(object sender, MouseEventArgs e)
         {
             tabs.SelectedTab.Select();
 
@@ -401,17 +401,17 @@ namespace ecraninternet
             {
                 // LoadFile without a type expects rich text and throws ArgumentException for other
                 // content, so the file is reloaded as plain text.
-                try { W.LoadFile(openDialog.FileName); }
-                catch (ArgumentException) { W.LoadFile(openDialog.FileName, RichTextBoxStreamType.PlainText); }
+                try { CurrentEditor.LoadFile(openDialog.FileName); }
+                catch (ArgumentException) { CurrentEditor.LoadFile(openDialog.FileName, RichTextBoxStreamType.PlainText); }
                 tabs.SelectedTab.Text = openDialog.FileName;
 
                 refreshTabsItem.PerformClick();
             }
         }
 
-        private void saveButton_MouseDown(object s, MouseEventArgs e)
+        private void saveButton_MouseDown(object sender, MouseEventArgs e)
         {
-            W.Select();
+            CurrentEditor.Select();
             saveDialog.Filter = "Text (*.txt) | *.txt";
             saveDialog.FileName = tabs.SelectedTab.Text;
 
@@ -419,61 +419,62 @@ namespace ecraninternet
             {
                 // SaveFile without a type writes rich-text format even though the filter names
                 // .txt.
-                W.SaveFile(saveDialog.FileName);
+                CurrentEditor.SaveFile(saveDialog.FileName);
                 tabs.SelectedTab.Text = saveDialog.FileName;
 
                 refreshTabsItem.PerformClick();
             }
         }
 
-        private void fontButton_MouseDown(object s, MouseEventArgs e)
+        private void fontButton_MouseDown(object sender, MouseEventArgs e)
         {
-            W.Select();
-            if (fontDialog.ShowDialog() == DialogResult.OK) { W.SelectionFont = fontDialog.Font; }
+            CurrentEditor.Select();
+            if (fontDialog.ShowDialog() == DialogResult.OK) { CurrentEditor.SelectionFont = fontDialog.Font; }
         }
 
-        private void colorButton_MouseDown(object s, MouseEventArgs e)
+        private void colorButton_MouseDown(object sender, MouseEventArgs e)
         {
-            W.Select();
+            CurrentEditor.Select();
 
             if (colorDialog.ShowDialog() == DialogResult.OK)
             {
-                W.SelectionColor = colorDialog.Color;
+                CurrentEditor.SelectionColor = colorDialog.Color;
                 colorButton.BackColor = colorDialog.Color;
             }
         }
 
-        private void printButton_MouseDown(object s, MouseEventArgs e)
+        private void printButton_MouseDown(object sender, MouseEventArgs e)
         {
-            W.Select();
+            CurrentEditor.Select();
             if (printDialog.ShowDialog() == DialogResult.OK) { printDocument.Print(); }
         }
 
-        int P;
+        int printPosition;
 
-        private void printDocument_PrintPage(object s, PrintPageEventArgs e)
+        private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // Draws the selected tab's text from P on, as much as fits in the margins, and goes on
-            // to another page while text remains. P starts from the top again at the next print.
-            string x = W.Text.Substring(P);
-            int c, l;
-            e.Graphics.MeasureString(x, W.Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out c, out l);
-            e.Graphics.DrawString(x.Substring(0, c), W.Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
-            P += c;
-            e.HasMorePages = c < x.Length;
-            if (!e.HasMorePages) { P = 0; }
+            // Draws the selected tab's text from printPosition on, as much as fits in the margins, and
+            // goes on to another page while text remains. printPosition starts from the top again at
+            // the next print.
+            string rest = CurrentEditor.Text.Substring(printPosition);
+            int chars, lines;
+            e.Graphics.MeasureString(rest, CurrentEditor.Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out chars, out lines);
+            e.Graphics.DrawString(rest.Substring(0, chars), CurrentEditor.Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
+            printPosition += chars;
+            e.HasMorePages = chars < rest.Length;
+            if (!e.HasMorePages) { printPosition = 0; }
         }
 
         private void tabs_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left)
                 return;
-            Rectangle r = new Rectangle(DragStartPosition, Size.Empty);
+            Rectangle dragBox = new Rectangle(DragStartPosition, Size.Empty);
             // The drag only starts once the pointer leaves the system drag rectangle around the
             // press point, so a normal click does not begin a drag.
-            r.Inflate(SystemInformation.DragSize);
+            dragBox.Inflate(SystemInformation.DragSize);
             TabPage tp = Hover();
-            if (tp != null && !r.Contains(e.X, e.Y))
+            if (tp != null && !dragBox.Contains(e.X, e.Y))
             {
                 tabs.DoDragDrop(tp, DragDropEffects.All);
                 // Reset once the drag is over; a new press records a fresh point.
@@ -499,12 +500,12 @@ namespace ecraninternet
                     return;
                 }
 
-                Rectangle r = tabs.GetTabRect(tabs.TabPages.IndexOf(tp));
+                Rectangle target = tabs.GetTabRect(tabs.TabPages.IndexOf(tp));
                 // Shrinking the target rectangle by 3 pixels keeps the pointer from swapping tabs
                 // back and forth on a shared edge while dragging.
-                r.Inflate(-3, -3);
+                target.Inflate(-3, -3);
 
-                if (r.Contains(tabs.PointToClient(new Point(e.X, e.Y))))
+                if (target.Contains(tabs.PointToClient(new Point(e.X, e.Y))))
                 {
                     Swap(tp1, tp);
                     tabs.SelectedTab = tp1;
@@ -514,16 +515,16 @@ namespace ecraninternet
 
         private TabPage Hover()
         {
-            TabPage ht = null;
+            TabPage hovered = null;
             for (int i = 0; i <= tabs.TabCount - 1; i++)
             {
                 if (tabs.GetTabRect(i).Contains(tabs.PointToClient(Cursor.Position)))
                 {
-                    ht = tabs.TabPages[i];
+                    hovered = tabs.TabPages[i];
                     break;
                 }
             }
-            return ht;
+            return hovered;
         }
 
         private void Swap(TabPage tp1, TabPage tp2)

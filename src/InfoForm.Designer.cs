@@ -7,21 +7,21 @@ namespace ecraninternet {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.l = new System.Windows.Forms.Label();
+            this.versionLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // l
+            // versionLabel
             // 
-            this.l.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.l.Font = new System.Drawing.Font("Calibri", 12F);
-            this.l.Name = "l";
-            this.l.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.versionLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.versionLabel.Font = new System.Drawing.Font("Calibri", 12F);
+            this.versionLabel.Name = "versionLabel";
+            this.versionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // InfoForm
             // 
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(300, 100);
-            this.Controls.Add(this.l);
+            this.Controls.Add(this.versionLabel);
             this.Name = "InfoForm";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -32,6 +32,6 @@ namespace ecraninternet {
 
         #endregion
 
-        private System.Windows.Forms.Label l;
+        private System.Windows.Forms.Label versionLabel;
     }
 }

@@ -10,8 +10,8 @@ namespace ecraninternet
             InitializeComponent();
 
             // The program's name and version, as the assembly states them.
-            AssemblyName a = typeof(InfoForm).Assembly.GetName();
-            l.Text = a.Name + " " + a.Version;
+            AssemblyName name = typeof(InfoForm).Assembly.GetName();
+            versionLabel.Text = name.Name + " " + name.Version;
         }
     }
 }
