@@ -180,7 +180,7 @@ namespace ecraninternet {
             // newTabButton
             // 
             this.newTabButton.BackColor = System.Drawing.Color.White;
-            this.newTabButton.BackgroundImage = global::ecraninternet.Properties.Resources.p;
+            this.newTabButton.BackgroundImage = global::ecraninternet.Properties.Resources.NewTab;
             this.newTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.newTabButton.Dock = System.Windows.Forms.DockStyle.Left;
             this.newTabButton.FlatAppearance.BorderSize = 0;
@@ -195,7 +195,7 @@ namespace ecraninternet {
             // closeTabButton
             // 
             this.closeTabButton.BackColor = System.Drawing.Color.White;
-            this.closeTabButton.BackgroundImage = global::ecraninternet.Properties.Resources.m;
+            this.closeTabButton.BackgroundImage = global::ecraninternet.Properties.Resources.CloseTab;
             this.closeTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.closeTabButton.Dock = System.Windows.Forms.DockStyle.Left;
             this.closeTabButton.FlatAppearance.BorderSize = 0;
@@ -226,7 +226,7 @@ namespace ecraninternet {
             // redoButton
             // 
             this.redoButton.BackColor = System.Drawing.Color.White;
-            this.redoButton.BackgroundImage = global::ecraninternet.Properties.Resources.f;
+            this.redoButton.BackgroundImage = global::ecraninternet.Properties.Resources.Arrow;
             this.redoButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.redoButton.Dock = System.Windows.Forms.DockStyle.Left;
             this.redoButton.FlatAppearance.BorderSize = 0;
@@ -241,7 +241,7 @@ namespace ecraninternet {
             // menuButton
             // 
             this.menuButton.BackColor = System.Drawing.Color.White;
-            this.menuButton.BackgroundImage = global::ecraninternet.Properties.Resources.f;
+            this.menuButton.BackgroundImage = global::ecraninternet.Properties.Resources.Arrow;
             this.menuButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.menuButton.Dock = System.Windows.Forms.DockStyle.Right;
             this.menuButton.FlatAppearance.BorderSize = 0;
@@ -258,7 +258,7 @@ namespace ecraninternet {
             this.undoButton.AccessibleDescription = "";
             this.undoButton.AccessibleName = "";
             this.undoButton.BackColor = System.Drawing.Color.White;
-            this.undoButton.BackgroundImage = global::ecraninternet.Properties.Resources.f;
+            this.undoButton.BackgroundImage = global::ecraninternet.Properties.Resources.Arrow;
             this.undoButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.undoButton.Dock = System.Windows.Forms.DockStyle.Left;
             this.undoButton.FlatAppearance.BorderSize = 0;

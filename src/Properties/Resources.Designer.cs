@@ -46,9 +46,9 @@ namespace ecraninternet.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap f {
+        internal static System.Drawing.Bitmap Arrow {
             get {
-                object obj = ResourceManager.GetObject("f", resourceCulture);
+                object obj = ResourceManager.GetObject("Arrow", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -56,9 +56,9 @@ namespace ecraninternet.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap m {
+        internal static System.Drawing.Bitmap CloseTab {
             get {
-                object obj = ResourceManager.GetObject("m", resourceCulture);
+                object obj = ResourceManager.GetObject("CloseTab", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -66,9 +66,9 @@ namespace ecraninternet.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap p {
+        internal static System.Drawing.Bitmap NewTab {
             get {
-                object obj = ResourceManager.GetObject("p", resourceCulture);
+                object obj = ResourceManager.GetObject("NewTab", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
