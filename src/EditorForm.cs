@@ -2,12 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using ecraninternet.Properties;
 using System.Drawing.Printing;
 using System.Diagnostics;
-using System.Linq;
-using System.Xml.Linq;
-using System.Xml.XPath;
 
 namespace ecraninternet
 {
@@ -29,7 +25,7 @@ namespace ecraninternet
             public int cxLeftWidth, cxRightWidth, cyTopHeight, cyBottomHeight;
         }
 
-        public EditorForm.DWM.MARGINS FrameMargins;
+        public DWM.MARGINS FrameMargins;
         /// <summary>
         /// Always one more than the number of tabs. New tabs are added at the end and selected by
         /// index nextTabNumber-1, so every add and close must keep this count in step.
@@ -63,13 +59,13 @@ namespace ecraninternet
 
         protected override void OnLoad(EventArgs e)
         {
-            FrameMargins = new EditorForm.DWM.MARGINS();
-            EditorForm.DWM.DwmExtendFrameIntoClientArea(Handle, ref FrameMargins);
+            FrameMargins = new DWM.MARGINS();
+            DWM.DwmExtendFrameIntoClientArea(Handle, ref FrameMargins);
 
-            var options = new EditorForm.DWM.WTA_OPTIONS();
-            options.dwMask = EditorForm.DWM.WTNCA_NODRAWCAPTION | EditorForm.DWM.WTNCA_NODRAWICON;
-            options.dwFlags = EditorForm.DWM.WTNCA_NODRAWCAPTION | EditorForm.DWM.WTNCA_NODRAWICON;
-            EditorForm.DWM.SetWindowThemeAttribute(Handle, EditorForm.DWM.WindowThemeAttributeType.WTA_NONCLIENT, ref options, (uint)Marshal.SizeOf(typeof(EditorForm.DWM.WTA_OPTIONS)));
+            var options = new DWM.WTA_OPTIONS();
+            options.dwMask = DWM.WTNCA_NODRAWCAPTION | DWM.WTNCA_NODRAWICON;
+            options.dwFlags = DWM.WTNCA_NODRAWCAPTION | DWM.WTNCA_NODRAWICON;
+            DWM.SetWindowThemeAttribute(Handle, DWM.WindowThemeAttributeType.WTA_NONCLIENT, ref options, (uint)Marshal.SizeOf(typeof(DWM.WTA_OPTIONS)));
             base.OnLoad(e);
         }
 
@@ -94,19 +90,19 @@ namespace ecraninternet
 
         private void EditorForm_Load(object sender, EventArgs e)
         {
-            System.Drawing.Graphics graphics = this.CreateGraphics();
+            Graphics graphics = CreateGraphics();
 
             // The sizes step up with DPI. For example, 96 DPI uses 984x634, 120 DPI uses 1226x788
             // and 144 DPI uses 1470x945.
             if (graphics.DpiX < 120)
             {
                 Size = new Size(984, 634);
-                MinimumSize = new System.Drawing.Size(664, 454);
+                MinimumSize = new Size(664, 454);
             }
             else if (graphics.DpiX >= 120 && graphics.DpiX < 144)
             {
-                Size = new System.Drawing.Size(1226, 788);
-                MinimumSize = new System.Drawing.Size(826, 563);
+                Size = new Size(1226, 788);
+                MinimumSize = new Size(826, 563);
             }
 
             else if (graphics.DpiX == 144)
@@ -115,21 +111,21 @@ namespace ecraninternet
                 // takes the 1470x945 size.
                 if (graphics.DpiX > 144)
                 {
-                    Size = new System.Drawing.Size(1954, 1251);
-                    MinimumSize = new System.Drawing.Size(1314, 891);
+                    Size = new Size(1954, 1251);
+                    MinimumSize = new Size(1314, 891);
                 }
 
                 else
                 {
-                    Size = new System.Drawing.Size(1470, 945);
-                    MinimumSize = new System.Drawing.Size(990, 675);
+                    Size = new Size(1470, 945);
+                    MinimumSize = new Size(990, 675);
                 }
             }
 
             else
             {
-                Size = new System.Drawing.Size(1954, 1251);
-                MinimumSize = new System.Drawing.Size(1314, 891);
+                Size = new Size(1954, 1251);
+                MinimumSize = new Size(1314, 891);
             }
             graphics.Dispose();
 
@@ -231,25 +227,25 @@ namespace ecraninternet
 
             // Tab widths are fixed because SizeMode is Fixed, so they are scaled to DPI here the
             // same way the window size is in EditorForm_Load.
-            System.Drawing.Graphics graphics = this.CreateGraphics();
+            Graphics graphics = CreateGraphics();
 
             if (graphics.DpiX < 120)
                 tabs.ItemSize = new Size(245, 22);
 
             else if (graphics.DpiX >= 120 && graphics.DpiX < 144)
-                tabs.ItemSize = new System.Drawing.Size(329, 28);            
+                tabs.ItemSize = new Size(329, 28);            
 
             else if (graphics.DpiX == 144)
             {
                 if (graphics.DpiX > 144)
-                    tabs.ItemSize = new System.Drawing.Size(494, 44);
+                    tabs.ItemSize = new Size(494, 44);
                 
                 else
-                    tabs.ItemSize = new System.Drawing.Size(368, 33);
+                    tabs.ItemSize = new Size(368, 33);
             }
 
             else
-                tabs.ItemSize = new System.Drawing.Size(494, 44);
+                tabs.ItemSize = new Size(494, 44);
             graphics.Dispose();
         }
 
@@ -259,14 +255,13 @@ namespace ecraninternet
 
             // Pixels painted in this colour become see-through. The same colour on both panels
             // lets the extended glass frame show through them.
-            this.TransparencyKey = transparent;
+            TransparencyKey = transparent;
             buttonPanel.BackColor = transparent;
             mainPanel.BackColor = transparent;
-            var margins = new EditorForm.MARGINS();
+            var margins = new MARGINS();
             // A large top margin so the glass frame reaches over the whole client area.
             margins.cyTopHeight = 0x1680;
-            System.IntPtr h = this.Handle;
-            DwmExtendFrameIntoClientArea(h, ref margins);
+            DwmExtendFrameIntoClientArea(Handle, ref margins);
         }
 
         private void fullScreenItem_Click(object sender, EventArgs e)
@@ -288,7 +283,7 @@ namespace ecraninternet
                 ReleaseCapture();
                 // Releasing the mouse capture and posting a caption hit lets Windows drag the
                 // borderless glass window as if its title bar were grabbed.
-                EditorForm.SendMessage(Handle, WM_NCLBUTTONDOWN, EditorForm.HT_CAPTION, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -297,7 +292,7 @@ namespace ecraninternet
             if (FormBorderStyle == FormBorderStyle.Sizable)
             {
                 ReleaseCapture();
-                EditorForm.SendMessage(Handle, WM_NCLBUTTONDOWN, EditorForm.HT_CAPTION, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -315,15 +310,14 @@ namespace ecraninternet
                 if (FormBorderStyle == FormBorderStyle.Sizable)
                 {
                     ReleaseCapture();
-                    EditorForm.SendMessage(Handle, WM_NCLBUTTONDOWN, EditorForm.HT_CAPTION, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
             }
         }
 
         private void infoItem_Click(object sender, EventArgs e)
         {
-            InfoForm Info = new InfoForm();
-            Info.Show();
+            new InfoForm().Show();
         }
 
         private void newWindowItem_Click(object sender, EventArgs e)
@@ -344,7 +338,7 @@ namespace ecraninternet
                 newWindowItem.PerformClick(); return true;
             }
 
-            else if (keyData == (Keys.F11))
+            else if (keyData == Keys.F11)
             {
                 // No return true here, so F11 and Escape are also passed on to base handling.
                 fullScreenItem.PerformClick();
@@ -385,10 +379,7 @@ namespace ecraninternet
 
         public static bool ConfirmClose()
         {
-            var r = MessageBox.Show("Close all tabs?", "", MessageBoxButtons.YesNo);
-
-            if(r == DialogResult.Yes) { return true; }
-            else { return false; }
+            return MessageBox.Show("Close all tabs?", "", MessageBoxButtons.YesNo) == DialogResult.Yes;
         }
         private void openButton_MouseDown(object sender, MouseEventArgs e)
         {
